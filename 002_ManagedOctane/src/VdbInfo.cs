@@ -1,0 +1,74 @@
+/*
+ * Holds one native VdbInfo pointer and forwards every query, grid lookup and sampler request to
+ * Module1 calls on it. Returned native pointers are wrapped in VdbGridInfo or VdbGridSampler
+ * objects.
+ */
+using System;
+using System.Runtime.InteropServices;
+
+namespace ManagedOctane
+{
+	public class VdbInfo : IDisposable
+	{
+		private unsafe Octane.VdbInfo* _info;
+
+		private unsafe void ReleaseInfo()
+		{
+			Octane.VdbInfo* info = _info;
+			// A null pointer skips both native calls, so nothing is released.
+			if (info != null)
+			{
+				// Module1.aql runs on the pointer before delete frees it.
+				Module1.aql(info);
+				Module1.delete(info);
+			}
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public unsafe bool Valid()
+		{
+			return Module1.aqr(_info);
+		}
+
+		public unsafe uint GridCount()
+		{
+			return Module1.aqq(_info);
+		}
+
+		public unsafe VdbGridInfo Grid(uint index)
+		{
+			return new VdbGridInfo(Module1.aqp(_info, index));
+		}
+
+		public unsafe VdbGridSampler Sampler(uint index, [MarshalAs(UnmanagedType.U1)] bool ignoreVdbTransform)
+		{
+			return new VdbGridSampler(Module1.aqo(_info, index, ignoreVdbTransform));
+		}
+
+		public unsafe VdbGridSampler Sampler(uint index)
+		{
+			// Same as the two-argument overload with ignoreVdbTransform set to true.
+			return new VdbGridSampler(Module1.aqo(_info, index, ignoreVdbTransform: true));
+		}
+
+		public unsafe void DestroySampler()
+		{
+			Module1.aqn(_info);
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			// Native cleanup runs only on the explicit Dispose path.
+			if (disposing)
+			{
+				ReleaseInfo();
+			}
+		}
+
+		public void Dispose()
+		{
+			Dispose(disposing: true);
+			GC.SuppressFinalize(this);
+		}
+	}
+}

@@ -1,0 +1,60 @@
+using ManagedOctane;
+using Microsoft.Win32;
+using OctaneUIVM;
+using System.Text;
+using System.Windows.Input;
+
+namespace OctaneUI
+{
+	internal class LoadFileViewModel : PinCollectionViewModel
+	{
+		public LoadFileViewModel(ApiNode node, uint index, ApiNodePinInfo info, ApiNode pinNode)
+			: base(node, index, info, pinNode, hideEmpty: true)
+		{
+			LoadFile = new SimpleCommand(o =>
+			{
+				OpenFileDialog dialog = new OpenFileDialog();
+				dialog.Filter = "Image Files|*.jpg;*.bmp;*.ico;*.jpeg;*.jng;*.lbm;*.mng;*.pbm;*.pcd;*.pcx;*.pgm;*.png;*.ppm;*.ras;*.tga;*.targa;*.tif;*.tiff;*.wbmp;*.psd;*.cut;*.xbm;*.xpm;*.dds;*.gif;*.hdr;*.sgi;*.exr;*.j2k;*.jp2;*.pfm;*.pic;*.pict;*.raw;*.ies";
+				if (dialog.ShowDialog() ?? false)
+				{
+					FilePath = dialog.FileName;
+					RaisePropertyChanged("FilePath");
+				}
+			});
+			ReloadFile = new SimpleCommand(o =>
+			{
+				PinNode.Set(AttributeId.RELOAD, true);
+				OctanePlugin.Plugin_RenderTargetChanged();
+			});
+
+			if (string.IsNullOrEmpty(FilePath))
+				LoadFile.Execute(null);
+		}
+
+		public string FilePath
+		{
+			get { return PinNode.GetString(AttributeId.STR_FILE_PATH); }
+			private set
+			{
+				PinNode.Set(AttributeId.STR_FILE_PATH, value);
+				OctanePlugin.Plugin_RenderTargetChanged();
+			}
+		}
+
+		public ICommand LoadFile
+		{
+			get; private set;
+		}
+
+		public ICommand ReloadFile
+		{
+			get; private set;
+		}
+
+		internal override void Update()
+		{
+			base.Update();
+			RaisePropertyChanged("FilePath");
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Data;
+
+namespace OctaneUI
+{
+	public class LogScaleConverter : IValueConverter
+	{
+		public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+		{
+			double val = (Int32)value;
+			return System.Math.Log(val);
+		}
+
+		public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+		{
+			double val = (double)value;
+			return (Int32)System.Math.Exp(val);
+		}
+	}
+}

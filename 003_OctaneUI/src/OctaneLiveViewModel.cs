@@ -1,0 +1,26 @@
+using OctaneUIVM;
+
+namespace OctaneUI
+{
+    class OctaneLiveViewModel : NotificationObject
+    {
+        public OctaneLiveViewModel()
+        {
+        }
+
+        public bool IsActivated { get { return true; } }
+        public bool IsOffline { get { return false; } }
+
+        public bool AllowStatisticsCollection
+        {
+            get
+            {
+                return Preferences2.AllowStatisticsCollection;
+            }
+            set
+            {
+                Preferences2.AllowStatisticsCollection = value;
+            }
+        }
+    }
+}
