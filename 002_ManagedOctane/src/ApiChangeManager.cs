@@ -71,6 +71,24 @@ namespace ManagedOctane
 
         public class Observer : IDisposable
         {
+            /// <summary>
+            /// Creates an observer that passes each change event of the items it observes to onChange.
+            /// </summary>
+            public unsafe Observer(Action<ChangeEvent> onChange)
+            {
+                _onChange = onChange;
+                _callback = OnChange;
+                _observer = NativeOctaneInterface.apiChangeManagerNewObserver(_callback);
+            }
+
+            private unsafe void OnChange(Octane.ApiChangeManager.ChangeEvent* changeEvent)
+            {
+                _onChange(new ChangeEvent(changeEvent));
+            }
+
+            private readonly Action<ChangeEvent> _onChange;
+            private readonly Octane.ApiChangeManager.ObserverCallbackT _callback;
+
             #region IDisposable Members
 
             protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.I1)] bool disposing)

@@ -27,6 +27,17 @@ namespace ManagedOctane
         }
         
         /// <summary>
+        /// Creates an exporter that writes the geometry to the given file in the given format.
+        /// </summary>
+        public static unsafe ApiGeometryExporter Create(string fileName, GeometryExportFormat format)
+        {
+            fixed (byte* name = ApiItem.ToUtf8(fileName))
+            {
+                return new ApiGeometryExporter(NativeOctaneInterface.apiGeometryExporterCreate((sbyte*)name, (int)format));
+            }
+        }
+
+        /// <summary>
         /// Set orbx-file aspect-ratio. This must be set for the export to succeed and it should be done before any geometry
         /// items are set using AddItem(...) below.
         /// </summary>

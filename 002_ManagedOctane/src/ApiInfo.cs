@@ -252,6 +252,42 @@ namespace ManagedOctane
             return (RenderPassId)NativeOctaneInterface.apiInfoPinIdToRenderPassId((Octane.PinId)pinId);
         }
         
+        /// <summary>
+        /// Returns the IDs of all render passes.
+        /// </summary>
+        public static unsafe RenderPassId[] GetAllRenderPassIds()
+        {
+            UInt32 count;
+            Octane.RenderPassId* ids = NativeOctaneInterface.apiInfoRenderPassIds(&count);
+            var result = new RenderPassId[count];
+            for (int i = 0; i < result.Length; i++)
+            {
+                result[i] = (RenderPassId)ids[i];
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Returns the node graph types and node types whose output can connect to a pin of the given type.
+        /// </summary>
+        public static unsafe void GetCompatibleTypes(NodePinType pinType, out NodeGraphType[] graphTypes, out NodeType[] nodeTypes)
+        {
+            UInt32 graphCount, nodeCount;
+            Octane.NodeGraphType* graphs;
+            Octane.NodeType* nodes;
+            NativeOctaneInterface.apiInfoGetCompatibleTypes((Octane.NodePinType)pinType, &graphs, &graphCount, &nodes, &nodeCount);
+            graphTypes = new NodeGraphType[graphCount];
+            for (int i = 0; i < graphTypes.Length; i++)
+            {
+                graphTypes[i] = (NodeGraphType)graphs[i];
+            }
+            nodeTypes = new NodeType[nodeCount];
+            for (int i = 0; i < nodeTypes.Length; i++)
+            {
+                nodeTypes[i] = (NodeType)nodes[i];
+            }
+        }
+
         private ApiInfo() { }
     }
 }

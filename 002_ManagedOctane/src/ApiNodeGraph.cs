@@ -54,6 +54,24 @@ namespace ManagedOctane
         }
         
         /// <summary>
+        /// Find nodes of given type.
+        /// </summary>
+        /// <param name="type">Node type to search</param>
+        /// <param name="recurse">Specifies whether to search the graphs inside this graph too.</param>
+        /// <returns>List of found nodes.</returns>
+        public unsafe ApiNode[] FindNodes(NodeType type, [MarshalAs(UnmanagedType.I1)] bool recurse)
+        {
+            UInt32 count;
+            Octane.ApiNode** nodes = NativeOctaneInterface.apiNodeGraphFindNodes(GraphPointer, (Octane.NodeType)type, recurse, &count);
+            var result = new ApiNode[count];
+            for (int i = 0; i < result.Length; i++)
+            {
+                result[i] = new ApiNode(nodes[i]);
+            }
+            return result;
+        }
+        
+        /// <summary>
         /// Find the first node of the given type. Return null, if there isn't any.
         /// </summary>
         /// <param name="type">Node type</param>
@@ -82,6 +100,28 @@ namespace ManagedOctane
         public ApiItem[] FindItemsByName(string name)
         {
             return FindItemsByName(name, false);
+        }
+       
+        /// <summary>
+        /// Search for items with the given name. Returns a list of the found items.
+        /// </summary>
+        /// <param name="name">Name to search</param>
+        /// <param name="recurse">Specifies whether to search the graphs inside this graph too.</param>
+        /// <returns>List of found items.</returns>
+        public unsafe ApiItem[] FindItemsByName(string name, [MarshalAs(UnmanagedType.I1)] bool recurse)
+        {
+            UInt32 count;
+            Octane.ApiItem** items;
+            fixed (byte* text = ApiItem.ToUtf8(name))
+            {
+                items = NativeOctaneInterface.apiNodeGraphFindItemsByName(GraphPointer, (sbyte*)text, recurse, &count);
+            }
+            var result = new ApiItem[count];
+            for (int i = 0; i < result.Length; i++)
+            {
+                result[i] = ApiItem.Create(items[i]);
+            }
+            return result;
         }
        
         /// <summary>

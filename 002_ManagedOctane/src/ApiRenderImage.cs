@@ -42,6 +42,31 @@ namespace ManagedOctane
 
         ApiRenderImage() { }
 
+        /// <summary>
+        /// Copies an image of the engine, so that it stays valid after the callback returns.
+        /// </summary>
+        internal unsafe ApiRenderImage(Octane.ApiRenderImage* image)
+        {
+            mType = (ImageType)image->mType;
+            mIsLinear = image->mIsLinear != 0;
+            mSize = new UInt32_2(image->mSizeX, image->mSizeY);
+            mStride = image->mPitch;
+            mBuffer = new Byte[mStride * mSize.Y];
+            Marshal.Copy(new IntPtr(image->mBuffer), mBuffer, 0, mBuffer.Length);
+            mRenderPassId = (RenderPassId)image->mRenderPassId;
+            mTonemappedSamplesPerPixel = image->mTonemappedSamplesPerPixel;
+            mCalculatedSamplesPerPixel = image->mCalculatedSamplesPerPixel;
+            mRegionSamplesPerPixel = image->mRegionSamplesPerPixel;
+            mMaxSamplesPerPixel = image->mMaxSamplesPerPixel;
+            mSamplesPerSecond = image->mSamplesPerSecond;
+            mRenderTime = image->mRenderTime;
+            mChangeLevel = image->mChangeLevel;
+            mSubSampling = (SubSampleMode)image->mSubSampling;
+            mHasAlpha = image->mHasAlpha != 0;
+            mPremultipliedAlpha = image->mPremultipliedAlpha != 0;
+            mKeepEnvironment = image->mKeepEnvironment != 0;
+        }
+
         ImageType mType;
         Boolean mIsLinear;
         UInt32_2 mSize;
@@ -81,6 +106,15 @@ namespace ManagedOctane
         UInt64 mTotalDeviceMemory;
         UInt64 mOutOfCoreMemory;
         UInt64 mPeerToPeerBytesUsed;
+
+        internal unsafe ApiDeviceMemoryUsage(Octane.ApiDeviceMemoryUsage* usage)
+        {
+            mUsedDeviceMemory = usage->mUsedDeviceMemory;
+            mFreeDeviceMemory = usage->mFreeDeviceMemory;
+            mTotalDeviceMemory = usage->mTotalDeviceMemory;
+            mOutOfCoreMemory = usage->mOutOfCoreMemory;
+            mPeerToPeerBytesUsed = usage->mPeerToPeerBytesUsed;
+        }
     }
 
     public class ApiDeviceResourceStatsistics
@@ -145,6 +179,18 @@ namespace ManagedOctane
         UInt32 mInstanceCount;
         UInt32 mEmitPriCount;
         UInt32 mEmitInstanceCount;
+
+        internal unsafe ApiGeometryStatistics(Octane.ApiGeometryStatistics* stats)
+        {
+            mTriCount = stats->mTriCount;
+            mDispTriCount = stats->mDispTriCount;
+            mHairSegCount = stats->mHairSegCount;
+            mVoxelCount = stats->mVoxelCount;
+            mSphereCount = stats->mSphereCount;
+            mInstanceCount = stats->mInstanceCount;
+            mEmitPriCount = stats->mEmitPriCount;
+            mEmitInstanceCount = stats->mEmitInstanceCount;
+        }
     };
 
     public class ApiTextureStatistics
@@ -181,6 +227,129 @@ namespace ManagedOctane
     public class ApiRenderEngine
     {
         private ApiRenderEngine() { }
+
+        public delegate void NewImageCallback(ApiRenderImage[] renderImages, object userData);
+        public delegate void NewStatisticsCallback(object userData);
+        public delegate void RenderFailureCallback(object userData);
+
+        private static NewImageCallback _newImageCallback;
+        private static object _newImageUserData;
+        private static NewStatisticsCallback _newStatisticsCallback;
+        private static object _newStatisticsUserData;
+        private static RenderFailureCallback _renderFailureCallback;
+        private static object _renderFailureUserData;
+
+        // The engine calls these, and they call the managed callbacks. The fields keep the
+        // delegates alive while the engine holds them.
+        private static readonly unsafe Octane.ApiRenderEngine.OnNewImageCallbackT _onNewImage = OnNewImage;
+        private static readonly unsafe Octane.ApiRenderEngine.OnCallbackT _onNewStatistics = OnNewStatistics;
+        private static readonly unsafe Octane.ApiRenderEngine.OnCallbackT _onRenderFailure = OnRenderFailure;
+
+        private static unsafe void OnNewImage(Octane.ApiRenderImage* images, UInt32 count, void* userData)
+        {
+            var callback = _newImageCallback;
+            if (callback != null)
+            {
+                var renderImages = new ApiRenderImage[count];
+                for (int i = 0; i < renderImages.Length; i++)
+                {
+                    renderImages[i] = new ApiRenderImage(&images[i]);
+                }
+                callback(renderImages, _newImageUserData);
+            }
+        }
+
+        private static unsafe void OnNewStatistics(void* userData)
+        {
+            var callback = _newStatisticsCallback;
+            if (callback != null)
+            {
+                callback(_newStatisticsUserData);
+            }
+        }
+
+        private static unsafe void OnRenderFailure(void* userData)
+        {
+            var callback = _renderFailureCallback;
+            if (callback != null)
+            {
+                callback(_renderFailureUserData);
+            }
+        }
+
+        /// <summary>
+        /// Sets the function that receives the images of each new render result, or null for none.
+        /// The images are those of the render passes chosen for asynchronous tonemapping.
+        /// </summary>
+        public static unsafe void SetOnNewImageCallback(NewImageCallback callback, object userData)
+        {
+            _newImageCallback = callback;
+            _newImageUserData = userData;
+            Octane.NativeOctaneInterface.apiRenderEngineSetOnNewImageCallback(callback == null ? null : _onNewImage, null);
+        }
+
+        /// <summary>
+        /// Sets the function that is called when new render statistics are available, or null for none.
+        /// </summary>
+        public static unsafe void SetOnNewStatisticsCallback(NewStatisticsCallback callback, object userData)
+        {
+            _newStatisticsCallback = callback;
+            _newStatisticsUserData = userData;
+            Octane.NativeOctaneInterface.apiRenderEngineSetOnNewStatisticsCallback(callback == null ? null : _onNewStatistics, null);
+        }
+
+        /// <summary>
+        /// Sets the function that is called when rendering fails, or null for none.
+        /// </summary>
+        public static unsafe void SetOnRenderFailureCallback(RenderFailureCallback callback, object userData)
+        {
+            _renderFailureCallback = callback;
+            _renderFailureUserData = userData;
+            Octane.NativeOctaneInterface.apiRenderEngineSetOnRenderFailureCallback(callback == null ? null : _onRenderFailure, null);
+        }
+
+        /// <summary>
+        /// Chooses the render passes whose images the new-image callback receives.
+        /// </summary>
+        public static unsafe void SetAsyncTonemapRenderPasses(RenderPassId[] passes)
+        {
+            fixed (RenderPassId* p = passes)
+            {
+                Octane.NativeOctaneInterface.apiRenderEngineSetAsyncTonemapRenderPasses((Octane.RenderPassId*)p, (UInt32)passes.Length);
+            }
+        }
+
+        /// <summary>
+        /// Returns the statistics of the geometry in the scene being rendered.
+        /// </summary>
+        public static unsafe ApiGeometryStatistics GetGeometryStatistics()
+        {
+            Octane.ApiGeometryStatistics stats;
+            Octane.NativeOctaneInterface.apiRenderEngineGetGeometryStatistics(&stats);
+            return new ApiGeometryStatistics(&stats);
+        }
+
+        /// <summary>
+        /// Returns the memory usage of a device.
+        /// </summary>
+        public static unsafe ApiDeviceMemoryUsage GetMemoryUsage(UInt32 deviceIx)
+        {
+            Octane.ApiDeviceMemoryUsage usage;
+            Octane.NativeOctaneInterface.apiRenderEngineGetMemoryUsage(deviceIx, &usage);
+            return new ApiDeviceMemoryUsage(&usage);
+        }
+
+        /// <summary>
+        /// Chooses the devices used for rendering and for denoising, by index.
+        /// </summary>
+        public static unsafe void SetDevicesActivity(UInt32[] renderDevices, UInt32[] denoiseDevices)
+        {
+            fixed (UInt32* render = renderDevices)
+            fixed (UInt32* denoise = denoiseDevices)
+            {
+                Octane.NativeOctaneInterface.apiRenderEngineSetDevicesActivity(render, (UInt32)renderDevices.Length, denoise, (UInt32)denoiseDevices.Length);
+            }
+        }
 
         /// <summary>
         /// Target node

@@ -404,6 +404,10 @@ namespace ManagedOctane
         A_VOLUME_VELOCITY_SCALE = 0xe9,
         A_WINDING_ORDER = 0xbf,
         A_WORKSPACE_LAYOUTS_DIR = 0x103,
+        // The number of control points of a gradient texture.
+        OFFSET_COUNT = 1000,
+        // The aspect ratio an image resolution is locked to, or 0 when it is not locked.
+        LOCK_RESOLUTION_ASPECT_RATIO = 1001,
     }
     /// <summary>
     /// The two long types are numbered after AT_MATRIX: AT_LONG is 14 (0xe) and AT_LONG2 is 0xf.
@@ -427,6 +431,7 @@ namespace ManagedOctane
         AT_FILENAME = 0xb,
         AT_BYTE = 0xc,
         AT_MATRIX = 0xd,
+        ATTR_TYPE_ENUM = 0x10,
     }
     /// <summary>
     /// Default shares the value 2 with Add, so the two compare equal. Which name Enum.ToString
@@ -804,6 +809,31 @@ namespace ManagedOctane
     internal struct DataInfo
     {
         private long data;
+
+        /// <summary>
+        /// The object held by the DataInfo at ptr, or null for a null ptr or an empty holder.
+        /// </summary>
+        internal static unsafe object _fromPtr(void* ptr)
+        {
+            if (ptr == null || ((DataInfo*)ptr)->data == 0)
+                return null;
+            return GCHandle.FromIntPtr(new IntPtr(((DataInfo*)ptr)->data)).Target;
+        }
+
+        /// <summary>
+        /// Holds info through a GC handle, letting go of the object held before.
+        /// </summary>
+        internal void setInfo(object info)
+        {
+            if (data != 0)
+                GCHandle.FromIntPtr(new IntPtr(data)).Free();
+            data = info == null ? 0 : GCHandle.ToIntPtr(GCHandle.Alloc(info)).ToInt64();
+        }
+
+        internal void DataInfo_ctor()
+        {
+            data = 0;
+        }
     }
     [StructLayout(LayoutKind.Sequential, Size=0x10), NativeCppClass]
     internal struct DbViewInfo

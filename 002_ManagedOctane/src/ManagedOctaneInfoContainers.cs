@@ -18,6 +18,18 @@ namespace ManagedOctane
         private BlendingModeId _blendingModeId;
         private RenderPassGroupId _renderPassGroupId;
 
+        internal unsafe ApiRenderPassInfo(Octane.ApiRenderPassInfo* info)
+        {
+            _renderPassId = (RenderPassId)info->mRenderPassId;
+            _pinId = (PinId)info->mPinId;
+            _name = ApiItem.PtrToStringUtf8(info->mName);
+            _shortName = ApiItem.PtrToStringUtf8(info->mShortName);
+            _description = ApiItem.PtrToStringUtf8(info->mDescription);
+            _isInfoPass = info->mIsInfoPass != 0;
+            _blendingModeId = (BlendingModeId)info->mBlendingModeId;
+            _renderPassGroupId = (RenderPassGroupId)info->mRenderPassGroupId;
+        }
+
         public RenderPassId RenderPassId
         {
             get { return _renderPassId; }
@@ -90,6 +102,21 @@ namespace ManagedOctane
         private string mDefaultName;
         private UInt32 mAttributeInfoCount;
         private UInt32 mPinInfoCount;
+
+        internal unsafe ApiNodeInfo(Octane.ApiNodeInfo* info)
+        {
+            mType = (NodeType)info->mType;
+            mOutType = (NodePinType)info->mOutType;
+            mIsLinker = info->mIsLinker != 0;
+            mIsOutputLinker = info->mIsOutputLinker != 0;
+            mTakesPinDefaultValue = info->mTakesPinDefaultValue != 0;
+            mEvaluatesPins = info->mEvaluatesPins != 0;
+            mIsOctaneInternal = info->mIsOctaneInternal != 0;
+            mCategory = ApiItem.PtrToStringUtf8(info->mCategory);
+            mDefaultName = ApiItem.PtrToStringUtf8(info->mDefaultName);
+            mAttributeInfoCount = info->mAttributeInfoCount;
+            mPinInfoCount = info->mPinInfoCount;
+        }
 
         public NodeType Type
         {
@@ -164,6 +191,18 @@ namespace ManagedOctane
         [MarshalAs(UnmanagedType.I1)]
         private bool mIsModule;
 
+        internal unsafe ApiNodeGraphInfo(Octane.ApiNodeGraphInfo* info)
+        {
+            mType = (NodeGraphType)info->mType;
+            mOutType = (NodePinType)info->mOutType;
+            mCategory = ApiItem.PtrToStringUtf8(info->mCategory);
+            mDefaultName = ApiItem.PtrToStringUtf8(info->mDefaultName);
+            mIsInspectable = info->mIsInspectable != 0;
+            mIsOctaneInternal = info->mIsOctaneInternal != 0;
+            mAttributeInfoCount = info->mAttributeInfoCount;
+            mIsModule = info->mIsModule != 0;
+        }
+
         public NodeGraphType Type
         {
             get { return mType; }
@@ -223,6 +262,30 @@ namespace ManagedOctane
         private string mDefaultString;
         private Version mMinVersion;
         private Version mEndVersion;
+
+        internal unsafe ApiAttributeInfo(Octane.ApiAttributeInfo* info)
+        {
+            mId = (AttributeId)info->mId;
+            mType = (AttributeType)info->mType;
+            mIsArray = info->mIsArray != 0;
+            mFileNameAttribute = (AttributeId)info->mFileNameAttribute;
+            mPackageAttribute = (AttributeId)info->mPackageAttribute;
+            mDescription = ApiItem.PtrToStringUtf8(info->mDescription);
+            mDefaultInts = new Int32_4(info->mDefaultInts[0], info->mDefaultInts[1], info->mDefaultInts[2], info->mDefaultInts[3]);
+            mDefaultLongs = new Int64_2(info->mDefaultLongs[0], info->mDefaultLongs[1]);
+            mDefaultFloats = new Float_4(info->mDefaultFloats[0], info->mDefaultFloats[1], info->mDefaultFloats[2], info->mDefaultFloats[3]);
+            mDefaultString = ApiItem.PtrToStringUtf8(info->mDefaultString);
+            mMinVersion = ToVersion(info->mMinVersion);
+            mEndVersion = ToVersion(info->mEndVersion);
+        }
+
+        /// <summary>
+        /// Unpacks a version number of the engine, two decimal digits a component.
+        /// </summary>
+        internal static Version ToVersion(uint version)
+        {
+            return new Version((int)(version / 1000000 % 100), (int)(version / 10000 % 100), (int)(version / 100 % 100), (int)(version % 100));
+        }
 
         public AttributeId Id
         {
@@ -293,7 +356,7 @@ namespace ManagedOctane
         [return: MarshalAs(UnmanagedType.U1)]
         public bool ValidFor()
         {
-            return this.ValidFor(new Version("OCTANE_WINRC_VERSION"));
+            return this.ValidFor(ApiInfo.OctaneVersion);
         } 
     }
 
@@ -304,6 +367,16 @@ namespace ManagedOctane
     {
         private Label[] mLables;
         private int mDefaultValue;
+
+        internal unsafe ApiBitMaskPinInfo(Octane.ApiBitMaskPinInfo* info)
+        {
+            mLables = new Label[info->mLabelCount];
+            for (int i = 0; i < mLables.Length; i++)
+            {
+                mLables[i] = new Label(ApiItem.PtrToStringUtf8(info->mLabels[i].mName), ApiItem.PtrToStringUtf8(info->mLabels[i].mShortName));
+            }
+            mDefaultValue = info->mDefaultValue;
+        }
 
         public Label[] Lables
         {
@@ -325,6 +398,12 @@ namespace ManagedOctane
         {
             private string mName;
             private string mShortName;
+
+            internal Label(string name, string shortName)
+            {
+                mName = name;
+                mShortName = shortName;
+            }
 
             public string Name
             {
@@ -387,6 +466,23 @@ namespace ManagedOctane
         [MarshalAs(UnmanagedType.I1)]
         private bool mIsColor;
 
+        internal unsafe ApiFloatPinInfo(Octane.ApiFloatPinInfo* info)
+        {
+            mDimCount = info->mDimCount;
+            mDimInfos = new DimInfo[mDimCount];
+            for (int i = 0; i < mDimCount; i++)
+            {
+                mDimInfos[i] = new DimInfo(&info->mDimInfos[i]);
+            }
+            mDefaultValue = new Float_3(info->mDefaultValue[0], info->mDefaultValue[1], info->mDefaultValue[2]);
+            mUseSliders = info->mUseSliders != 0;
+            mAllowLog = info->mAllowLog != 0;
+            mDefaultIsLog = info->mDefaultIsLog != 0;
+            mDisplayPercentages = info->mDisplayPercentages != 0;
+            mUseAspectRatio = info->mUseAspectRatio != 0;
+            mIsColor = info->mIsColor != 0;
+        }
+
         public byte DimCount
         {
             get { return mDimCount; }
@@ -441,6 +537,16 @@ namespace ManagedOctane
             private Single mSliderMaxValue;
             private Single mSliderStep;
 
+            internal unsafe DimInfo(Octane.ApiFloatPinInfo.DimInfo* info)
+            {
+                mName = ApiItem.PtrToStringUtf8(info->mName);
+                mMinValue = info->mMinValue;
+                mMaxValue = info->mMaxValue;
+                mSliderMinValue = info->mSliderMinValue;
+                mSliderMaxValue = info->mSliderMaxValue;
+                mSliderStep = info->mSliderStep;
+            }
+
             public string Name
             {
                 get { return mName; }
@@ -492,6 +598,21 @@ namespace ManagedOctane
         [MarshalAs(UnmanagedType.I1)]
         private bool mIsColor;
 
+        internal unsafe ApiIntPinInfo(Octane.ApiIntPinInfo* info)
+        {
+            mDimCount = info->mDimCount;
+            mDimInfos = new DimInfo[mDimCount];
+            for (int i = 0; i < mDimCount; i++)
+            {
+                mDimInfos[i] = new DimInfo(&info->mDimInfos[i]);
+            }
+            mDefaultValue = new Int32_3(info->mDefaultValue[0], info->mDefaultValue[1], info->mDefaultValue[2]);
+            mUseSliders = info->mUseSliders != 0;
+            mAllowLog = info->mAllowLog != 0;
+            mDefaultIsLog = info->mDefaultIsLog != 0;
+            mIsColor = info->mIsColor != 0;
+        }
+
         public byte DimCount
         {
             get { return mDimCount; }
@@ -536,6 +657,16 @@ namespace ManagedOctane
             private Int32 mSliderMaxValue;
             private Int32 mSliderStep;
 
+            internal unsafe DimInfo(Octane.ApiIntPinInfo.DimInfo* info)
+            {
+                mName = ApiItem.PtrToStringUtf8(info->mName);
+                mMinValue = info->mMinValue;
+                mMaxValue = info->mMaxValue;
+                mSliderMinValue = info->mSliderMinValue;
+                mSliderMaxValue = info->mSliderMaxValue;
+                mSliderStep = info->mSliderStep;
+            }
+
             public string Name
             {
                 get { return mName; }
@@ -576,6 +707,16 @@ namespace ManagedOctane
         private EnumValue[] mValues;
         private int mDefaultValue;
 
+        internal unsafe ApiEnumPinInfo(Octane.ApiEnumPinInfo* info)
+        {
+            mValues = new EnumValue[info->mValueCount];
+            for (int i = 0; i < mValues.Length; i++)
+            {
+                mValues[i] = new EnumValue(info->mValues[i].mValue, ApiItem.PtrToStringUtf8(info->mValues[i].mLabel));
+            }
+            mDefaultValue = info->mDefaultValue;
+        }
+
         public EnumValue[] Values
         {
             get
@@ -596,6 +737,12 @@ namespace ManagedOctane
         {
             private int mValue;
             private String mLabel;
+
+            internal EnumValue(int value, string label)
+            {
+                mValue = value;
+                mLabel = label;
+            }
 
             public int Value
             {
@@ -629,6 +776,17 @@ namespace ManagedOctane
         private bool mUsesSpectrum;
         [MarshalAs(UnmanagedType.I1)]
         private bool mUseAlphaUi;
+
+        internal unsafe ApiTexturePinInfo(Octane.ApiTexturePinInfo* info)
+        {
+            mMinValue = info->mMinValue;
+            mMaxValue = info->mMaxValue;
+            mSliderMinValue = info->mSliderMinValue;
+            mSliderMaxValue = info->mSliderMaxValue;
+            mDefaultValue = new Float_3(info->mDefaultValue[0], info->mDefaultValue[1], info->mDefaultValue[2]);
+            mUsesSpectrum = info->mUsesSpectrum != 0;
+            mUseAlphaUi = info->mUseAlphaUi != 0;
+        }
 
         public Single MinValue
         {
@@ -689,6 +847,15 @@ namespace ManagedOctane
         private Bounds mRotationBounds;
         private Bounds mTranslationBounds;
 
+        internal unsafe ApiTransformPinInfo(Octane.ApiTransformPinInfo* info)
+        {
+            mDefaultValue = *(MatrixF*)info->mDefaultValue;
+            mDimCount = info->mDimCount;
+            mScaleBounds = new Bounds(&info->mScaleBounds);
+            mRotationBounds = new Bounds(&info->mRotationBounds);
+            mTranslationBounds = new Bounds(&info->mTranslationBounds);
+        }
+
         public MatrixF DefaultValue 
         {
             get { return mDefaultValue; }
@@ -719,6 +886,13 @@ namespace ManagedOctane
             private double mDefaultValue;
             private double mMinValue;
             private double mMaxValue;
+
+            internal unsafe Bounds(Octane.ApiTransformPinInfo.Bounds* bounds)
+            {
+                mDefaultValue = bounds->mDefaultValue;
+                mMinValue = bounds->mMinValue;
+                mMaxValue = bounds->mMaxValue;
+            }
 
             public double DefaultValue
             {
@@ -754,6 +928,22 @@ namespace ManagedOctane
         private bool mForSaving;
         [MarshalAs(UnmanagedType.I1)]
         private bool mAllowCustomValue;
+
+        internal unsafe ApiStringPinInfo(Octane.ApiStringPinInfo* info)
+        {
+            mDefaultValue = ApiItem.PtrToStringUtf8(info->mDefaultValue);
+            mFilePatterns = ApiItem.PtrToStringUtf8(info->mFilePatterns);
+            mValueCount = (int)info->mValueCount;
+            mValues = new string[mValueCount];
+            for (int i = 0; i < mValueCount; i++)
+            {
+                mValues[i] = ApiItem.PtrToStringUtf8(info->mValues[i]);
+            }
+            mMultiLine = info->mMultiLine != 0;
+            mIsFile = info->mIsFile != 0;
+            mForSaving = info->mForSaving != 0;
+            mAllowCustomValue = info->mAllowCustomValue != 0;
+        }
 
         public string DefaultValue
         {
@@ -814,6 +1004,28 @@ namespace ManagedOctane
         private ApiTransformPinInfo mTransformInfo;
         private ApiStringPinInfo mStringInfo;
         private ApiBitMaskPinInfo mBitMaskInfo;
+
+        internal unsafe ApiNodePinInfo(Octane.ApiNodePinInfo* info)
+        {
+            mId = (PinId)info->mId;
+            mType = (NodePinType)info->mType;
+            mStaticName = ApiItem.PtrToStringUtf8(info->mStaticName);
+            mStaticLabel = ApiItem.PtrToStringUtf8(info->mStaticLabel);
+            mDescription = ApiItem.PtrToStringUtf8(info->mDescription);
+            mGroupName = ApiItem.PtrToStringUtf8(info->mGroupName);
+            mPinColour = info->mPinColour;
+            mDefaultNodeType = (NodeType)info->mDefaultNodeType;
+            mMinVersion = ApiAttributeInfo.ToVersion(info->mMinVersion);
+            mEndVersion = ApiAttributeInfo.ToVersion(info->mEndVersion);
+            mBoolInfo = info->mBoolInfo == null ? null : new ApiBoolPinInfo(info->mBoolInfo);
+            mFloatInfo = info->mFloatInfo == null ? null : new ApiFloatPinInfo(info->mFloatInfo);
+            mIntInfo = info->mIntInfo == null ? null : new ApiIntPinInfo(info->mIntInfo);
+            mEnumInfo = info->mEnumInfo == null ? null : new ApiEnumPinInfo(info->mEnumInfo);
+            mTexInfo = info->mTexInfo == null ? null : new ApiTexturePinInfo(info->mTexInfo);
+            mTransformInfo = info->mTransformInfo == null ? null : new ApiTransformPinInfo(info->mTransformInfo);
+            mStringInfo = info->mStringInfo == null ? null : new ApiStringPinInfo(info->mStringInfo);
+            mBitMaskInfo = info->mBitMaskInfo == null ? null : new ApiBitMaskPinInfo(info->mBitMaskInfo);
+        }
 
         public PinId Id
         {
@@ -901,7 +1113,7 @@ namespace ManagedOctane
         [return: MarshalAs(UnmanagedType.U1)]
         public bool IsValidFor()
         {
-            return this.IsValidFor(new Version("OCTANE_WINRC_VERSION"));
+            return this.IsValidFor(ApiInfo.OctaneVersion);
         }
     }
 

@@ -137,8 +137,8 @@ namespace ManagedOctane
         }
         public static MatrixF MakeRotX(float angle)
         {
-            float sin = Octane.sinf(angle);
-            float cos = Octane.cosf(angle);
+            float sin = Module1.sinf(angle);
+            float cos = Module1.cosf(angle);
             Float_4 row2;
             Float_4 row1;
             Float_4 row0;
@@ -153,8 +153,8 @@ namespace ManagedOctane
         }
         public static MatrixF MakeRotY(float angle)
         {
-            float sin = Octane.sinf(angle);
-            float cos = Octane.cosf(angle);
+            float sin = Module1.sinf(angle);
+            float cos = Module1.cosf(angle);
             Float_4 row2;
             Float_4 row1;
             Float_4 row0;
@@ -169,8 +169,8 @@ namespace ManagedOctane
         }
         public static MatrixF MakeRotZ(float angle)
         {
-            float sin = Octane.sinf(angle);
-            float cos = Octane.cosf(angle);
+            float sin = Module1.sinf(angle);
+            float cos = Module1.cosf(angle);
             Float_4 row2;
             Float_4 row1;
             Float_4 row0;
@@ -185,12 +185,12 @@ namespace ManagedOctane
         }
         public static MatrixF MakeRotation(RotationOrder order, float angleX, float angleY, float angleZ)
         {
-            float sinX = Octane.sinf(angleX);
-            float cosX = Octane.cosf(angleX);
-            float sinY = Octane.sinf(angleY);
-            float cosY = Octane.cosf(angleY);
-            float sinZ = Octane.sinf(angleZ);
-            float cosZ = Octane.cosf(angleZ);
+            float sinX = Module1.sinf(angleX);
+            float cosX = Module1.cosf(angleX);
+            float sinY = Module1.sinf(angleY);
+            float cosY = Module1.cosf(angleY);
+            float sinZ = Module1.sinf(angleZ);
+            float cosZ = Module1.cosf(angleZ);
             switch (order)
             {
                 case (RotationOrder.XYZ):
@@ -402,9 +402,9 @@ namespace ManagedOctane
         }
         public MatrixF Scale(Float_3 scale)
         {
-            Float_4.op_MultiplicationAssignment(m0, scale.X);
-            Float_4.op_MultiplicationAssignment(m1, scale.Y);
-            Float_4.op_MultiplicationAssignment(m2, scale.Z);
+            m0 = Float_4.op_MultiplicationAssignment(m0, scale.X);
+            m1 = Float_4.op_MultiplicationAssignment(m1, scale.Y);
+            m2 = Float_4.op_MultiplicationAssignment(m2, scale.Z);
             return this;
         }
         public MatrixF Transpose()
@@ -451,9 +451,9 @@ namespace ManagedOctane
                 Float_3 column0 = Col(0);
                 Float_3 column1 = Col(1);
                 Float_3 column2 = Col(2);
-                float length0 = Octane.sqrtf(column0.LengthSquared);
-                float length1 = Octane.sqrtf(column1.LengthSquared);
-                float length2 = Octane.sqrtf(column2.LengthSquared);
+                float length0 = Module1.sqrtf(column0.LengthSquared);
+                float length1 = Module1.sqrtf(column1.LengthSquared);
+                float length2 = Module1.sqrtf(column2.LengthSquared);
                 float mag = (float)((length2 + ((double)length1 + length0)) * 0.3333333432674408);
                 double magSquaredBase = mag;
                 float absDeterminant = (float)Math.Abs(determinant);
@@ -617,32 +617,31 @@ namespace ManagedOctane
         [SpecialName]
         public static MatrixF op_AdditionAssignment(MatrixF a, MatrixF b)
         {
-            Float_4.op_AdditionAssignment(a.m0, b.m0);
-            Float_4.op_AdditionAssignment(a.m1, b.m1);
-            Float_4.op_AdditionAssignment(a.m2, b.m2);
+            a.m0 = Float_4.op_AdditionAssignment(a.m0, b.m0);
+            a.m1 = Float_4.op_AdditionAssignment(a.m1, b.m1);
+            a.m2 = Float_4.op_AdditionAssignment(a.m2, b.m2);
             return a;
         }
         [SpecialName]
         public static MatrixF op_SubtractionAssignment(MatrixF a, MatrixF b)
         {
-            Float_4.op_SubtractionAssignment(a.m0, b.m0);
-            Float_4.op_SubtractionAssignment(a.m1, b.m1);
-            Float_4.op_SubtractionAssignment(a.m2, b.m2);
+            a.m0 = Float_4.op_SubtractionAssignment(a.m0, b.m0);
+            a.m1 = Float_4.op_SubtractionAssignment(a.m1, b.m1);
+            a.m2 = Float_4.op_SubtractionAssignment(a.m2, b.m2);
             return a;
         }
         [SpecialName]
         public static MatrixF op_MultiplicationAssignment(MatrixF a, float b)
         {
-            Float_4.op_MultiplicationAssignment(a.m0, b);
-            Float_4.op_MultiplicationAssignment(a.m1, b);
-            Float_4.op_MultiplicationAssignment(a.m2, b);
+            a.m0 = Float_4.op_MultiplicationAssignment(a.m0, b);
+            a.m1 = Float_4.op_MultiplicationAssignment(a.m1, b);
+            a.m2 = Float_4.op_MultiplicationAssignment(a.m2, b);
             return a;
         }
         [SpecialName]
         public static MatrixF op_DivisionAssignment(MatrixF a, float b)
         {
-            op_MultiplicationAssignment(a, (float)(1.0 / b));
-            return a;
+            return op_MultiplicationAssignment(a, (float)(1.0 / b));
         }
         public static MatrixF Lerp(MatrixF a, MatrixF b, float t)
         {
@@ -678,16 +677,16 @@ namespace ManagedOctane
         }
         private unsafe static void CalcRotation(float sinB, float sinA, float cosA, float sinC, float cosC, float sinAC, float cosAC, float* angleA, float* angleB, float* angleC)
         {
-            *angleB = Octane.asinf(sinB);
+            *angleB = Module1.asinf(sinB);
             if ((float)Math.Abs(sinB) > 0.999f)
             {
-                *angleA = Octane.atan2f(sinAC, cosAC);
+                *angleA = Module1.atan2f(sinAC, cosAC);
                 *angleC = 0.0f;
             }
             else
             {
-                *angleA = Octane.atan2f(sinA, cosA);
-                *angleC = Octane.atan2f(sinC, cosC);
+                *angleA = Module1.atan2f(sinA, cosA);
+                *angleC = Module1.atan2f(sinC, cosC);
             }
             float valueA = *angleA;
             if (valueA < 0.0f)

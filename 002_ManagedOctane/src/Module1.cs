@@ -5,8 +5,40 @@ using System.Runtime.InteropServices;
 using System.Security;
 using System.Threading;
 
+namespace ManagedOctane;
+
+internal static class e
+{
+    internal class ThisModule
+    {
+    }
+}
+
 internal partial class Module1
 {
+    internal static unsafe delegate*<void>* aej;
+
+    internal static unsafe delegate*<void>* aek;
+
+    internal static ulong aei;
+
+    private static object _lock;
+
+    internal static object apx()
+    {
+        return _lock;
+    }
+
+    internal static void apv(object value)
+    {
+        _lock = value;
+    }
+
+    internal static void apy()
+    {
+        _lock = null;
+    }
+
     internal static unsafe delegate*<void>* __onexitbegin_app_domain;
 
     internal static unsafe delegate*<void>* __onexitend_app_domain;

@@ -66,6 +66,8 @@ namespace ManagedOctane
         // Token: 0x04000980 RID: 2432
         PT_TOON_RAMP,
         // Token: 0x04000981 RID: 2433
-        PT_BIT_MASK
+        PT_BIT_MASK,
+        PT_COLOR,
+        PT_XYZ
     }
 }

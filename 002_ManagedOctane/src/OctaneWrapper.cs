@@ -486,7 +486,14 @@ namespace ManagedOctane
         P_WHITE_BALANCE = 255,
         P_WIDTH = 256,
         P_WORK_CHUNK_SIZE = 281,
-        P_Z_DEPTH_MAX = 257
+        P_Z_DEPTH_MAX = 257,
+        // Pins of the gradient texture: its start and end colours, and the offset and colour of
+        // each control point in between.
+        START_OFFSET = 1000,
+        END_OFFSET = 1001,
+        OFFSET_VALUE = 1002,
+        // Pin of the scatter node holding the centre offsets of its instances.
+        PIN_CENTER_OFFSETS = 1003
     }
 
     /// <summary>

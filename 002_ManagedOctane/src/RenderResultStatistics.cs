@@ -25,6 +25,30 @@ namespace ManagedOctane
         private unsafe Octane.RenderResultStatistics* _stats;
 
         /// <summary>
+        /// Creates empty statistics, owning a new native statistics object.
+        /// </summary>
+        public unsafe RenderResultStatistics()
+        {
+            _stats = MarshalOctane.RenderResultStatistics_New();
+        }
+
+        /// <summary>
+        /// The render passes these statistics hold counters for.
+        /// </summary>
+        public unsafe RenderPassId[] RenderPasses
+        {
+            get
+            {
+                var passes = new RenderPassId[MarshalOctane.RenderResultStatistics_PassCount(this._stats)];
+                for (uint i = 0; i < passes.Length; i++)
+                {
+                    passes[i] = (RenderPassId)MarshalOctane.RenderResultStatistics_PassId(this._stats, i);
+                }
+                return passes;
+            }
+        }
+
+        /// <summary>
         /// Reset all statistics.
         /// </summary>
         public unsafe void Clear()

@@ -12,6 +12,17 @@ namespace ManagedOctane
 	{
 		private unsafe Octane.VdbInfo* _info;
 
+		/// <summary>
+		/// Reads the grids of a VDB file. Valid() tells whether the file could be read.
+		/// </summary>
+		public unsafe VdbInfo(string fileName)
+		{
+			fixed (byte* name = ApiItem.ToUtf8(fileName))
+			{
+				_info = Module1.aqs((sbyte*)name);
+			}
+		}
+
 		private unsafe void ReleaseInfo()
 		{
 			Octane.VdbInfo* info = _info;
