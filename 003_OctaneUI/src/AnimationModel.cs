@@ -15,7 +15,7 @@ namespace OctaneUI
     /// <summary>
     /// Available file types for output image
     /// </summary>
-    enum SaveFileType
+    public enum SaveFileType
     {
         PNG = 0,
         JPEG,

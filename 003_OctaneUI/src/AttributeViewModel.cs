@@ -55,38 +55,38 @@ namespace OctaneUI
 				// one. Any type not listed yields null.
 				switch (Type)
 				{
-					case AttributeType.ATTR_TYPE_BOOL:
+					case AttributeType.AT_BOOL:
 						return _node.GetBool(_info.Id);
 
-					case AttributeType.ATTR_TYPE_FLOAT:
+					case AttributeType.AT_FLOAT:
 						return _node.GetFloat(_info.Id);
 
-					case AttributeType.ATTR_TYPE_FLOAT_2:
+					case AttributeType.AT_FLOAT2:
 						return _node.GetFloat2(_info.Id);
 
-					case AttributeType.ATTR_TYPE_FLOAT_3:
+					case AttributeType.AT_FLOAT3:
 						return _node.GetFloat3(_info.Id);
 
-					case AttributeType.ATTR_TYPE_FLOAT_4:
+					case AttributeType.AT_FLOAT4:
 						return _node.GetFloat4(_info.Id);
 
-					case AttributeType.ATTR_TYPE_INT:
+					case AttributeType.AT_INT:
 						return _node.GetInt(_info.Id);
 
-					case AttributeType.ATTR_TYPE_INT_2:
+					case AttributeType.AT_INT2:
 						return _node.GetInt2(_info.Id);
 
-					case AttributeType.ATTR_TYPE_INT_3:
+					case AttributeType.AT_INT3:
 						return _node.GetInt3(_info.Id);
 
-					case AttributeType.ATTR_TYPE_INT_4:
+					case AttributeType.AT_INT4:
 						return _node.GetInt4(_info.Id);
 
-					case AttributeType.ATTR_TYPE_STRING:
-					case AttributeType.ATTR_TYPE_FILE:
+					case AttributeType.AT_STRING:
+					case AttributeType.AT_FILENAME:
 						return _node.GetString(_info.Id);
 
-					case AttributeType.ATTR_TYPE_MATRIX:
+					case AttributeType.AT_MATRIX:
 						return _node.GetMatrix(_info.Id);
 
 					default:
@@ -98,7 +98,7 @@ namespace OctaneUI
 			{
 				switch (Type)
 				{
-					case AttributeType.ATTR_TYPE_BOOL:
+					case AttributeType.AT_BOOL:
 						_node.Set(_info.Id, (bool)value);
 						break;
 
@@ -108,44 +108,44 @@ namespace OctaneUI
 						_node.Set(_info.Id, (int)(byte)value);
 						break;
 
-					case AttributeType.ATTR_TYPE_FLOAT:
+					case AttributeType.AT_FLOAT:
 						_node.Set(_info.Id, (float)value);
 						break;
 
-					case AttributeType.ATTR_TYPE_FLOAT_2:
+					case AttributeType.AT_FLOAT2:
 						_node.Set(_info.Id, (Float_2)value);
 						break;
 
-					case AttributeType.ATTR_TYPE_FLOAT_3:
+					case AttributeType.AT_FLOAT3:
 						_node.Set(_info.Id, (Float_3)value);
 						break;
 
-					case AttributeType.ATTR_TYPE_FLOAT_4:
+					case AttributeType.AT_FLOAT4:
 						_node.Set(_info.Id, (Float_4)value);
 						break;
 
-					case AttributeType.ATTR_TYPE_INT:
+					case AttributeType.AT_INT:
 						_node.Set(_info.Id, (int)value);
 						break;
 
-					case AttributeType.ATTR_TYPE_INT_2:
+					case AttributeType.AT_INT2:
 						_node.Set(_info.Id, (Int32_2)value);
 						break;
 
-					case AttributeType.ATTR_TYPE_INT_3:
+					case AttributeType.AT_INT3:
 						_node.Set(_info.Id, (Int32_3)value);
 						break;
 
-					case AttributeType.ATTR_TYPE_INT_4:
+					case AttributeType.AT_INT4:
 						_node.Set(_info.Id, (Int32_4)value);
 						break;
 
-					case AttributeType.ATTR_TYPE_STRING:
-					case AttributeType.ATTR_TYPE_FILE:
+					case AttributeType.AT_STRING:
+					case AttributeType.AT_FILENAME:
 						_node.Set(_info.Id, (string)value);
 						break;
 
-					case AttributeType.ATTR_TYPE_MATRIX:
+					case AttributeType.AT_MATRIX:
 						_node.Set(_info.Id, (MatrixF)value);
 						break;
 

@@ -29,7 +29,7 @@ namespace OctaneUI
 
         public IEnumerable<RenderPriority> RenderPriorityList
         {
-            get { return Enum.GetValues(typeof(RenderPriority)).Cast<RenderPriority>(); }
+            get { return Enum.GetValues(typeof(RenderPriority)).Cast<RenderPriority>().Where(p => p != RenderPriority.Count); }
         }
 
         public ICommand ConfigureCommand { get; private set; }

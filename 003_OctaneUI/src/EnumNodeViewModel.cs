@@ -20,10 +20,10 @@ namespace OctaneUI
 
 		public int Value
 		{
-			get { return PinNode.GetInt(AttributeId.VALUE); }
+			get { return PinNode.GetInt(AttributeId.A_VALUE); }
 			set
 			{
-				PinNode.Set(AttributeId.VALUE, value);
+				PinNode.Set(AttributeId.A_VALUE, value);
 				OctanePlugin.Plugin_RenderTargetChanged();
 			}
 		}

@@ -11,10 +11,10 @@ namespace OctaneUI
 
 		public float Value
 		{
-			get { return PinNode.GetFloat(AttributeId.VALUE); }
+			get { return PinNode.GetFloat(AttributeId.A_VALUE); }
 			set
 			{
-				PinNode.Set(AttributeId.VALUE, value);
+				PinNode.Set(AttributeId.A_VALUE, value);
 				RaisePropertyChanged("Value");
 				OctanePlugin.Plugin_RenderTargetChanged();
 			}

@@ -12,7 +12,7 @@ namespace OctaneUI
 		private Collection<GradientStopViewModel> _viewModels = new Collection<GradientStopViewModel>();
 
 		internal GradientNodeViewModel(ApiNode node, uint index, ApiNodePinInfo info, ApiNode pinNode)
-			: base(node, index, info, pinNode, hideEmpty: true)
+			: base(node, index, info, pinNode, addSelf: true)
 		{
 			for (uint i = pinNode.StaticPinCount; i < pinNode.PinCount; i++)
 			{

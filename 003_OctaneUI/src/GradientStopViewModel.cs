@@ -18,7 +18,7 @@ namespace OctaneUI
 			_offset = offset;
 			_stop = new GradientStop()
 			{
-				Color = OctaneColor.ToColor(_colorPin.PinNode.GetFloat3(AttributeId.VALUE)),
+				Color = OctaneColor.ToColor(_colorPin.PinNode.GetFloat3(AttributeId.A_VALUE)),
 				Offset = _offset
 			};
 		}
@@ -29,7 +29,7 @@ namespace OctaneUI
 			_offsetPin.Values[0].PropertyChanged += new PropertyChangedEventHandler(_offsetPin_PropertyChanged);
 			_stop = new GradientStop()
 			{
-				Offset = _offsetPin.PinNode.GetFloat(AttributeId.VALUE)
+				Offset = _offsetPin.PinNode.GetFloat(AttributeId.A_VALUE)
 			};
 		}
 
@@ -45,18 +45,18 @@ namespace OctaneUI
 			{
 				_colorPin = value;
 				_colorPin.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(_colorPin_PropertyChanged);
-				_stop.Color = OctaneColor.ToColor(_colorPin.PinNode.GetFloat3(AttributeId.VALUE));
+				_stop.Color = OctaneColor.ToColor(_colorPin.PinNode.GetFloat3(AttributeId.A_VALUE));
 			}
 		}
 
 		private void _colorPin_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
 		{
-			_stop.Color = OctaneColor.ToColor(_colorPin.PinNode.GetFloat3(AttributeId.VALUE));
+			_stop.Color = OctaneColor.ToColor(_colorPin.PinNode.GetFloat3(AttributeId.A_VALUE));
 		}
 
 		private void _offsetPin_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
-			_stop.Offset = _offsetPin.PinNode.GetFloat(AttributeId.VALUE);
+			_stop.Offset = _offsetPin.PinNode.GetFloat(AttributeId.A_VALUE);
 		}
 	}
 }

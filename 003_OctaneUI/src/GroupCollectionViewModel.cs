@@ -20,15 +20,15 @@ namespace OctaneUI
 				Add(this);
 			}
 
-			uint pinIx = 0;
-			// NodeInfo needs a non-null pinNode. pinIx counts valid inputs only: if input 1 of
-			// inputs 0..3 is invalid, inputs 0, 2 and 3 get indexes 0, 1 and 2.
+			// NodeInfo needs a non-null pinNode.
 			for (uint i = 0; i < NodeInfo.PinInfoCount; ++i)
 			{
 				var pin = ApiInfo.NodePinInfo(pinNode.Type, i);
 				if (pin.IsValidFor())
 				{
-					Add(PinFactory.Create(pinNode, pinIx++, pin));
+					var vm = PinFactory.Create(pinNode, i, pin);
+					if (vm != null)
+						Add(vm);
 				}
 			}
 		}

@@ -9,7 +9,7 @@ namespace OctaneUI
 		internal Int2ResolutionNodeViewModel(ApiNode node, uint index, ApiNodePinInfo info, ApiNode pinNode)
 			: base(node, index, info, pinNode)
 		{
-			_value = pinNode.GetInt2(AttributeId.VALUE);
+			_value = pinNode.GetInt2(AttributeId.A_VALUE);
 		}
 
 		public bool LockAspectRatio
@@ -39,7 +39,7 @@ namespace OctaneUI
 					_value.Y = (int)(value / AspectRatio);
 
 				_value.X = value;
-				PinNode.Set(AttributeId.VALUE, _value);
+				PinNode.Set(AttributeId.A_VALUE, _value);
 				RaisePropertyChanged("X");
 				if (LockAspectRatio)
 					RaisePropertyChanged("Y");
@@ -56,7 +56,7 @@ namespace OctaneUI
 				if (LockAspectRatio)
 					_value.X = (int)(value * AspectRatio);
 				_value.Y = value;
-				PinNode.Set(AttributeId.VALUE, _value);
+				PinNode.Set(AttributeId.A_VALUE, _value);
 				RaisePropertyChanged("Y");
 				if (LockAspectRatio)
 					RaisePropertyChanged("X");
@@ -73,7 +73,7 @@ namespace OctaneUI
 		internal override void Update()
 		{
 			base.Update();
-			_value = PinNode.GetInt2(AttributeId.VALUE);
+			_value = PinNode.GetInt2(AttributeId.A_VALUE);
 			RaisePropertyChanged("X");
 			RaisePropertyChanged("Y");
 		}

@@ -9,7 +9,7 @@ namespace OctaneUI
 	internal class LoadFileViewModel : PinCollectionViewModel
 	{
 		public LoadFileViewModel(ApiNode node, uint index, ApiNodePinInfo info, ApiNode pinNode)
-			: base(node, index, info, pinNode, hideEmpty: true)
+			: base(node, index, info, pinNode, addSelf: true)
 		{
 			LoadFile = new SimpleCommand(o =>
 			{
@@ -23,7 +23,7 @@ namespace OctaneUI
 			});
 			ReloadFile = new SimpleCommand(o =>
 			{
-				PinNode.Set(AttributeId.RELOAD, true);
+				PinNode.Set(AttributeId.A_RELOAD, true);
 				OctanePlugin.Plugin_RenderTargetChanged();
 			});
 
@@ -33,10 +33,10 @@ namespace OctaneUI
 
 		public string FilePath
 		{
-			get { return PinNode.GetString(AttributeId.STR_FILE_PATH); }
+			get { return PinNode.GetString(AttributeId.A_FILENAME); }
 			private set
 			{
-				PinNode.Set(AttributeId.STR_FILE_PATH, value);
+				PinNode.Set(AttributeId.A_FILENAME, value);
 				OctanePlugin.Plugin_RenderTargetChanged();
 			}
 		}

@@ -7,14 +7,14 @@ namespace OctaneUI
 	{
 		public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
-			double val = (Int32)value;
+			double val = System.Convert.ToDouble(value);
 			return System.Math.Log(val);
 		}
 
 		public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
 			double val = (double)value;
-			return (Int32)System.Math.Exp(val);
+			return System.Convert.ChangeType(System.Math.Exp(val), targetType);
 		}
 	}
 }

@@ -19,7 +19,7 @@ namespace OctaneUI
                 {
                     using (var reader = OpenText(filePath))
                     {
-                        var currentMatrices = scatterNode == null ? null : scatterNode.GetMatrixArray(AttributeId.A_ORIGIN_TRANSFORMS);
+                        var currentMatrices = scatterNode == null ? null : scatterNode.GetMatrixArray(AttributeId.A_TRANSFORMS);
                         var matrixCount = 0;
                         while (!reader.EndOfStream)
                         {
@@ -60,7 +60,7 @@ namespace OctaneUI
                         {
                             scatterNode = ApiNode.Create(NodeType.NT_GEO_SCATTER, graph);
                         }
-                        scatterNode.Set(AttributeId.A_ORIGIN_TRANSFORMS, matrixList.ToArray());
+                        scatterNode.Set(AttributeId.A_TRANSFORMS, matrixList.ToArray());
                         changed = true;
                     }
                     return scatterNode;
@@ -110,8 +110,8 @@ namespace OctaneUI
             {
                 using (var reader = OpenText(filePath))
                 {
-                    var currentCenters = sphereNode.GetFloat3Array(AttributeId.A_CENTER);
-                    var currentRadii = sphereNode.GetFloatArray(AttributeId.A_RADIUS);
+                    var currentCenters = sphereNode.GetFloat3Array(AttributeId.A_SPHERE_CENTERS);
+                    var currentRadii = sphereNode.GetFloatArray(AttributeId.A_SPHERE_RADIUSES);
                     var valueCount = 0;
                     while (!reader.EndOfStream)
                     {
@@ -149,8 +149,8 @@ namespace OctaneUI
             {
                 if (allSame)
                 {
-                    sphereNode.Set(AttributeId.A_CENTER, centers.ToArray());
-                    sphereNode.Set(AttributeId.A_RADIUS, radii.ToArray());
+                    sphereNode.Set(AttributeId.A_SPHERE_CENTERS, centers.ToArray());
+                    sphereNode.Set(AttributeId.A_SPHERE_RADIUSES, radii.ToArray());
                     changed = true;
                 }
                 return true;

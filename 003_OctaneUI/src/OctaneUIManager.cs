@@ -41,6 +41,7 @@ namespace OctaneUI
             _renderWindow.Closed += _renderWindow_Closed;
             _renderWindow.Loaded += _renderWindow_Loaded;
             _renderWindow.Show();
+            OctanePlugin.Plugin_RenderWindowOpened();
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 /*
  * Builds a flat list of view models for the valid inputs of the connected node, optionally with
- * itself first, and forwards Update to each.
+ * itself first, and forwards Update to each other one.
  */
 using ManagedOctane;
 using System;
@@ -20,15 +20,14 @@ namespace OctaneUI
 				_pins.Add(this);
 			}
 
-			// Indexes skip invalid inputs, so the third valid input gets index 2 whatever its
-			// position in the info list.
-			uint pinIx = 0;
 			for (uint i = 0; i < NodeInfo.PinInfoCount; ++i)
 			{
 				var pin = ApiInfo.NodePinInfo(pinNode.Type, i);
 				if (pin.IsValidFor())
 				{
-					_pins.Add(PinFactory.Create(pinNode, pinIx++, pin));
+					var vm = PinFactory.Create(pinNode, i, pin);
+					if (vm != null)
+						_pins.Add(vm);
 				}
 			}
 		}
@@ -44,7 +43,8 @@ namespace OctaneUI
 
 			foreach (var pin in _pins)
 			{
-				pin.Update();
+				if (pin != this)
+					pin.Update();
 			}
 		}
 	}

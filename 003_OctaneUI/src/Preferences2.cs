@@ -134,7 +134,7 @@ namespace OctaneUI
                 Properties.Settings.Default.Save();
 
                 ApiNode preferences = ApiProjectManager.ApplicationPreferences;
-                preferences.Set(AttributeId.A_COLLECT_USER_STATISTICS, AllowStatisticsCollection);
+                preferences.Set(AttributeId.A_ALLOW_STATISTICS_COLLECTION, AllowStatisticsCollection);
             }
         }
     }

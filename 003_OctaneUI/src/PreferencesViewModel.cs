@@ -16,7 +16,7 @@ namespace OctaneUI
         {
             ApiRenderEngine.RenderPriority = Preferences2.RenderPriority;
             ApiNode appPrefs = ApiProjectManager.ApplicationPreferences;
-            appPrefs.Set(AttributeId.A_SEND_SYSTEM_INFO, Preferences2.AllowStatisticsCollection);
+            appPrefs.Set(AttributeId.A_ALLOW_STATISTICS_COLLECTION, Preferences2.AllowStatisticsCollection);
         }
 
         public bool AutoStartRender

@@ -33,8 +33,8 @@ namespace OctaneUI
 		{
 			SmallFloats = false;
 			ExportAll = false;
-			ImageType = ImageSaveType.IST_PNG_8;
-			CompressionType = ExrCompressionType.ECT_ZIP;
+			ImageType = ImageSaveType.PNG8;
+			CompressionType = ExrCompressionType.Zip;
 			FileTemplate = "pass_%l.%e";
 			RenderPasses = new List<string>();
 			Tonemap = false;

@@ -37,21 +37,21 @@ namespace OctaneUI
 		{
 			_renderPasses = renderPasses;
 
-			_imageTypes.Add(new ImageTypeInfo() { Name = "PNG (8-bit, tonemapped)", ImageType = ImageSaveType.IST_PNG_8, Suffix = "png" });
-			_imageTypes.Add(new ImageTypeInfo() { Name = "PNG (16-bit, tonemapped)", ImageType = ImageSaveType.IST_PNG_16, Suffix = "png" });
-			_imageTypes.Add(new ImageTypeInfo() { Name = "EXR (untonemapped)", ImageType = ImageSaveType.IST_EXR_NONTONEMAPPED, Suffix = "exr" });
-			_imageTypes.Add(new ImageTypeInfo() { Name = "EXR (tonemapped)", ImageType = ImageSaveType.IST_EXR_TONEMAPPED, Suffix = "exr" });
+			_imageTypes.Add(new ImageTypeInfo() { Name = "PNG (8-bit, tonemapped)", ImageType = ImageSaveType.PNG8, Suffix = "png" });
+			_imageTypes.Add(new ImageTypeInfo() { Name = "PNG (16-bit, tonemapped)", ImageType = ImageSaveType.PNG16, Suffix = "png" });
+			_imageTypes.Add(new ImageTypeInfo() { Name = "EXR (untonemapped)", ImageType = ImageSaveType.EXR, Suffix = "exr" });
+			_imageTypes.Add(new ImageTypeInfo() { Name = "EXR (tonemapped)", ImageType = ImageSaveType.EXRTONEMAPPED, Suffix = "exr" });
 
-			_compressionTypes.Add(new CompressionTypeInfo() { Name = "Uncompressed", CompressionType = ExrCompressionType.ECT_UNCOMPRESSED });
-			_compressionTypes.Add(new CompressionTypeInfo() { Name = "RLE (lossless)", CompressionType = ExrCompressionType.ECT_RLE });
-			_compressionTypes.Add(new CompressionTypeInfo() { Name = "ZIPS (lossless)", CompressionType = ExrCompressionType.ECT_ZIPS });
-			_compressionTypes.Add(new CompressionTypeInfo() { Name = "ZIP (lossless)", CompressionType = ExrCompressionType.ECT_ZIP });
-			_compressionTypes.Add(new CompressionTypeInfo() { Name = "PIZ (lossless)", CompressionType = ExrCompressionType.ECT_PIZ });
-			_compressionTypes.Add(new CompressionTypeInfo() { Name = "PXR24 (lossy)", CompressionType = ExrCompressionType.ECT_PXR24 });
-			_compressionTypes.Add(new CompressionTypeInfo() { Name = "B44 (lossy)", CompressionType = ExrCompressionType.ECT_B44 });
-			_compressionTypes.Add(new CompressionTypeInfo() { Name = "B44A (lossy)", CompressionType = ExrCompressionType.ECT_B44A });
-			_compressionTypes.Add(new CompressionTypeInfo() { Name = "DWAA (lossy)", CompressionType = ExrCompressionType.ECT_DWAA });
-			_compressionTypes.Add(new CompressionTypeInfo() { Name = "DWAB (lossy)", CompressionType = ExrCompressionType.ECT_DWAB });
+			_compressionTypes.Add(new CompressionTypeInfo() { Name = "Uncompressed", CompressionType = ExrCompressionType.NoCompression });
+			_compressionTypes.Add(new CompressionTypeInfo() { Name = "RLE (lossless)", CompressionType = ExrCompressionType.Rle });
+			_compressionTypes.Add(new CompressionTypeInfo() { Name = "ZIPS (lossless)", CompressionType = ExrCompressionType.Zips });
+			_compressionTypes.Add(new CompressionTypeInfo() { Name = "ZIP (lossless)", CompressionType = ExrCompressionType.Zip });
+			_compressionTypes.Add(new CompressionTypeInfo() { Name = "PIZ (lossless)", CompressionType = ExrCompressionType.Piz });
+			_compressionTypes.Add(new CompressionTypeInfo() { Name = "PXR24 (lossy)", CompressionType = ExrCompressionType.Pxr24 });
+			_compressionTypes.Add(new CompressionTypeInfo() { Name = "B44 (lossy)", CompressionType = ExrCompressionType.B44 });
+			_compressionTypes.Add(new CompressionTypeInfo() { Name = "B44A (lossy)", CompressionType = ExrCompressionType.B44A });
+			_compressionTypes.Add(new CompressionTypeInfo() { Name = "DWAA (lossy)", CompressionType = ExrCompressionType.DWAA });
+			_compressionTypes.Add(new CompressionTypeInfo() { Name = "DWAB (lossy)", CompressionType = ExrCompressionType.DWAB });
 		}
 
 		internal void Show(RenderPassMode mode)
@@ -118,6 +118,7 @@ namespace OctaneUI
 			_settings.FileTemplate = FileTemplate;
 			_settings.Tonemap = Tonemap;
 
+			_settings.RenderPasses.Clear();
 			foreach (RenderPassInfo info in _renderPasses)
 			{
 				if (info.Export)
@@ -183,6 +184,7 @@ namespace OctaneUI
 				{
 					_exportCommand = new SimpleCommand((object o) =>
 					{
+						SaveSettings();
 					});
 
 					_exportCommand.SetCanExecute(false);

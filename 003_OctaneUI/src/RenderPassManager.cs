@@ -59,11 +59,11 @@ namespace OctaneUI
 				_passById.Add(id, passInfo);
 				_allPasses.Add(passInfo);
 
-				if (id == RenderPassId.RP_BEAUTY)
+				if (id == RenderPassId.BEAUTY)
 				{
 					_beautyPass = passInfo;
 				}
-				else if (id == RenderPassId.RP_BEAUTY_DENOISE)
+				else if (id == RenderPassId.BEAUTY_DENOISER_OUTPUT)
 				{
 					_beautyDenoiserPass = passInfo;
 				}
@@ -81,7 +81,7 @@ namespace OctaneUI
 			ApiNode renderTarget = ApiRenderEngine.RenderTargetNode;
 			if (renderTarget != null)
 			{
-				ApiNode renderPasses = renderTarget.InputNode(PinId.P_RENDER_PASSES_IN);
+				ApiNode renderPasses = renderTarget.InputNode(PinId.P_RENDER_PASSES);
 				if (renderPasses != null)
 				{
 					RenderPassInfo currentPass = _renderPass;
@@ -95,7 +95,7 @@ namespace OctaneUI
 
 					foreach (RenderPassInfo info in _allPasses)
 					{
-						if (info.PinId != PinId.INVALID && renderPasses.GetPinBool(info.PinId))
+						if (info.PinId != PinId.P_UNKNOWN && renderPasses.GetPinBool(info.PinId))
 						{
 							_renderPasses.Add(info);
 						}
@@ -121,9 +121,9 @@ namespace OctaneUI
 				if (renderTarget != null)
 				{
 					ApiNode kernel = renderTarget.InputNode(PinId.P_KERNEL);
-					if ((kernel != null) && kernel.HasPin(PinId.P_ENABLE_DENOISER))
+					if ((kernel != null) && kernel.HasPin(PinId.P_DENOISER))
 					{
-						return kernel.GetPinBool(PinId.P_ENABLE_DENOISER);
+						return kernel.GetPinBool(PinId.P_DENOISER);
 					}
 				}
 

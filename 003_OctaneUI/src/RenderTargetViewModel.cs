@@ -5,7 +5,7 @@ namespace OctaneUI
 	internal class RenderTargetViewModel : OctaneNodeViewModel
 	{
 		internal RenderTargetViewModel()
-			: base(ApiNode.Create(NodeType.NT_RENDER_TARGET, null))
+			: base(ApiRenderEngine.RenderTargetNode)
 		{ }
 	}
 }

@@ -15,7 +15,7 @@ namespace OctaneUI
 		internal RgbSpectrumNodeViewModel(ApiNode node, uint index, ApiNodePinInfo info, ApiNode pinNode)
 			: base(node, index, info, pinNode)
 		{
-			_value = pinNode.GetFloat3(AttributeId.VALUE);
+			_value = pinNode.GetFloat3(AttributeId.A_VALUE);
 			_brush = new SolidColorBrush(OctaneColor.ToColor(_value));
 			_pickCommand = new SimpleCommand(o =>
 			{
@@ -34,6 +34,8 @@ namespace OctaneUI
 					_value.X = _brush.Color.ScR;
 					_value.Y = _brush.Color.ScG;
 					_value.Z = _brush.Color.ScB;
+					PinNode.Set(AttributeId.A_VALUE, _value);
+					OctanePlugin.Plugin_RenderTargetChanged();
 					RaisePropertyChanged("R");
 					RaisePropertyChanged("G");
 					RaisePropertyChanged("B");
@@ -54,7 +56,7 @@ namespace OctaneUI
 			set
 			{
 				_value.X = value;
-				PinNode.Set(AttributeId.VALUE, _value);
+				PinNode.Set(AttributeId.A_VALUE, _value);
 				RaisePropertyChanged("R");
 				SetColor();
 				OctanePlugin.Plugin_RenderTargetChanged();
@@ -67,7 +69,7 @@ namespace OctaneUI
 			set
 			{
 				_value.Y = value;
-				PinNode.Set(AttributeId.VALUE, _value);
+				PinNode.Set(AttributeId.A_VALUE, _value);
 				RaisePropertyChanged("G");
 				SetColor();
 				OctanePlugin.Plugin_RenderTargetChanged();
@@ -80,7 +82,7 @@ namespace OctaneUI
 			set
 			{
 				_value.Z = value;
-				PinNode.Set(AttributeId.VALUE, _value);
+				PinNode.Set(AttributeId.A_VALUE, _value);
 				RaisePropertyChanged("B");
 				SetColor();
 				OctanePlugin.Plugin_RenderTargetChanged();
@@ -111,7 +113,7 @@ namespace OctaneUI
 		internal override void Update()
 		{
 			base.Update();
-			_value = PinNode.GetFloat3(AttributeId.VALUE);
+			_value = PinNode.GetFloat3(AttributeId.A_VALUE);
 			RaisePropertyChanged("R");
 			RaisePropertyChanged("G");
 			RaisePropertyChanged("B");

@@ -46,7 +46,7 @@ namespace OctaneUI
 			{
 				// Null or the none type disconnects the input. A different type creates a new
 				// internal node at this index, which PinNode then connects.
-				if (value == null || value.Type == NodeType.NT_NONE)
+				if (value == null || value.Type == NodeType.NT_UNKNOWN)
 				{
 					PinNode = null;
 				}

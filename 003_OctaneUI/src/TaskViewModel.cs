@@ -370,6 +370,7 @@ namespace OctaneUI
 
 		internal void SetEndOfAnimation()
 		{
+			_inAnimation = false;
 			if (_endOfAnimationEnabled)
 			{
 				Run(_endOfAnimationExecutable, _endOfAnimationArguments);

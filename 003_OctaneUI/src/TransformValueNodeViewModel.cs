@@ -10,12 +10,12 @@ namespace OctaneUI
 
 		public float R_Z
 		{
-			get { return PinNode.GetFloat3(AttributeId.ROTATION).Z; }
+			get { return PinNode.GetFloat3(AttributeId.A_ROTATION).Z; }
 			set
 			{
-				var newValue = PinNode.GetFloat3(AttributeId.ROTATION);
+				var newValue = PinNode.GetFloat3(AttributeId.A_ROTATION);
 				newValue.Z = value;
-				PinNode.Set(AttributeId.ROTATION, newValue);
+				PinNode.Set(AttributeId.A_ROTATION, newValue);
 				RaisePropertyChanged("R_Z");
 				OctanePlugin.Plugin_RenderTargetChanged();
 			}
@@ -33,12 +33,12 @@ namespace OctaneUI
 
 		public float S_X
 		{
-			get { return PinNode.GetFloat2(AttributeId.SCALING).X; }
+			get { return PinNode.GetFloat2(AttributeId.A_SCALE).X; }
 			set
 			{
-				var newValue = PinNode.GetFloat2(AttributeId.SCALING);
+				var newValue = PinNode.GetFloat2(AttributeId.A_SCALE);
 				newValue.X = value;
-				PinNode.Set(AttributeId.SCALING, newValue);
+				PinNode.Set(AttributeId.A_SCALE, newValue);
 				RaisePropertyChanged("S_X");
 				OctanePlugin.Plugin_RenderTargetChanged();
 			}
@@ -46,12 +46,12 @@ namespace OctaneUI
 
 		public float S_Y
 		{
-			get { return PinNode.GetFloat2(AttributeId.SCALING).Y; }
+			get { return PinNode.GetFloat2(AttributeId.A_SCALE).Y; }
 			set
 			{
-				var newValue = PinNode.GetFloat2(AttributeId.SCALING);
+				var newValue = PinNode.GetFloat2(AttributeId.A_SCALE);
 				newValue.Y = value;
-				PinNode.Set(AttributeId.SCALING, newValue);
+				PinNode.Set(AttributeId.A_SCALE, newValue);
 				RaisePropertyChanged("S_Y");
 				OctanePlugin.Plugin_RenderTargetChanged();
 			}
@@ -69,12 +69,12 @@ namespace OctaneUI
 
 		public float T_X
 		{
-			get { return PinNode.GetFloat2(AttributeId.OFFSET).X; }
+			get { return PinNode.GetFloat2(AttributeId.A_TRANSLATION).X; }
 			set
 			{
-				var newValue = PinNode.GetFloat2(AttributeId.OFFSET);
+				var newValue = PinNode.GetFloat2(AttributeId.A_TRANSLATION);
 				newValue.X = value;
-				PinNode.Set(AttributeId.OFFSET, newValue);
+				PinNode.Set(AttributeId.A_TRANSLATION, newValue);
 				RaisePropertyChanged("T_X");
 				OctanePlugin.Plugin_RenderTargetChanged();
 			}
@@ -82,12 +82,12 @@ namespace OctaneUI
 
 		public float T_Y
 		{
-			get { return PinNode.GetFloat2(AttributeId.OFFSET).Y; }
+			get { return PinNode.GetFloat2(AttributeId.A_TRANSLATION).Y; }
 			set
 			{
-				var newValue = PinNode.GetFloat2(AttributeId.OFFSET);
+				var newValue = PinNode.GetFloat2(AttributeId.A_TRANSLATION);
 				newValue.Y = value;
-				PinNode.Set(AttributeId.OFFSET, newValue);
+				PinNode.Set(AttributeId.A_TRANSLATION, newValue);
 				RaisePropertyChanged("T_Y");
 				OctanePlugin.Plugin_RenderTargetChanged();
 			}

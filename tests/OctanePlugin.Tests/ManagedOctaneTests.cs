@@ -6,7 +6,6 @@ using System.Threading;
 using ManagedOctane;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace OctanePlugin.Tests
 {
