@@ -8,5 +8,15 @@ namespace OctaneUI
 		{
 			InitializeComponent();
 		}
+
+		private void Ok_Click(object sender, RoutedEventArgs e)
+		{
+			DialogResult = true;
+		}
+
+		private void Cancel_Click(object sender, RoutedEventArgs e)
+		{
+			DialogResult = false;
+		}
 	}
 }

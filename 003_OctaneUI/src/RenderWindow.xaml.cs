@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 
 namespace OctaneUI
@@ -7,6 +8,11 @@ namespace OctaneUI
 		public RenderWindow()
 		{
 			InitializeComponent();
+		}
+
+		private void Window_Activated(object sender, EventArgs e)
+		{
+			OctaneUIManager.Activated();
 		}
 	}
 }
