@@ -93,10 +93,21 @@ namespace Octane
             get { return _paused; }
         }
 
+        private static byte[] PinBytes(Node node, M.PinId pin)
+        {
+            return node == null ? new byte[0] : node.PinBytes(node.P((int)pin));
+        }
+
         private static int PinInt(Node node, M.PinId pin)
         {
-            var bytes = node == null ? new byte[0] : node.PinBytes(node.P((int)pin));
+            var bytes = PinBytes(node, pin);
             return bytes.Length >= 4 ? BitConverter.ToInt32(bytes, 0) : 0;
+        }
+
+        private static bool PinBool(Node node, M.PinId pin)
+        {
+            var bytes = PinBytes(node, pin);
+            return bytes.Length > 0 && bytes[0] != 0;
         }
 
         private static Node Input(Node node, M.PinId pin)
@@ -120,17 +131,16 @@ namespace Octane
                 _rendering = false;
                 if (!_started || target == null)
                     return;
-                var film = Input(target, M.PinId.P_FILM_SETTINGS);
-                var resolution = film == null ? new byte[0] : film.PinBytes(film.P((int)M.PinId.P_RESOLUTION));
+                var resolution = PinBytes(Input(target, M.PinId.P_FILM_SETTINGS), M.PinId.P_RESOLUTION);
                 _width = resolution.Length >= 8 ? (uint)Math.Max(BitConverter.ToInt32(resolution, 0), 1) : 1024;
                 _height = resolution.Length >= 8 ? (uint)Math.Max(BitConverter.ToInt32(resolution, 4), 1) : 512;
                 var kernel = Input(target, M.PinId.P_KERNEL);
                 _maxSamples = (uint)Math.Max(PinInt(kernel, M.PinId.P_MAX_SAMPLES), 1);
-                var denoiser = kernel != null && kernel.P((int)M.PinId.P_DENOISER) != null && kernel.PinBytes(kernel.P((int)M.PinId.P_DENOISER))[0] != 0;
+                var denoiser = PinBool(kernel, M.PinId.P_DENOISER);
                 var passes = Input(target, M.PinId.P_RENDER_PASSES);
                 _passes = Types.Passes.Where(p => p.Id == M.RenderPassId.BEAUTY
                                                  || (p.Id == M.RenderPassId.BEAUTY_DENOISER_OUTPUT && denoiser)
-                                                 || (p.Pin != M.PinId.P_UNKNOWN && passes != null && passes.P((int)p.Pin) != null && passes.PinBytes(passes.P((int)p.Pin))[0] != 0))
+                                                 || (p.Pin != M.PinId.P_UNKNOWN && PinBool(passes, p.Pin)))
                                       .Select(p => (int)p.Id).ToArray();
                 _samples = 0;
                 failed = Input(target, M.PinId.P_CAMERA) == null;
