@@ -79,7 +79,7 @@ namespace ManagedOctane {
     /// <summary>
     /// Copies the strings to native memory for the duration of one native call.
     /// </summary>
-    private static unsafe void WithStrings(string[] values, Action<IntPtr[]> call) {
+    internal static unsafe void WithStrings(string[] values, Action<IntPtr[]> call) {
       var pointers = new IntPtr[values.Length];
       try {
         for (int i = 0; i < values.Length; i++) {

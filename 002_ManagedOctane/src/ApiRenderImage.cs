@@ -320,6 +320,41 @@ namespace ManagedOctane
         }
 
         /// <summary>
+        /// Saves the current image of each given render pass into a folder, under its export name.
+        /// The EXR settings apply when the image type is EXR.
+        /// </summary>
+        /// <returns>True, if the files were written</returns>
+        [return: MarshalAs(UnmanagedType.I1)]
+        public static unsafe bool SaveRenderPasses(String outputDirectory, RenderPassExport[] passes, ImageSaveType imageType,
+                                                   ExrCompressionType compressionType, bool exrSmallFloats, bool tonemap)
+        {
+            var names = new String[passes.Length];
+            for (int i = 0; i < passes.Length; i++)
+            {
+                names[i] = passes[i].ExportName;
+            }
+
+            bool saved = false;
+            ApiItem.WithStrings(names, pointers =>
+            {
+                var exports = new Octane.RenderPassExport[passes.Length];
+                for (int i = 0; i < passes.Length; i++)
+                {
+                    exports[i].mRenderPassId = (int)passes[i].RenderPassId;
+                    exports[i].mExportName = (sbyte*)pointers[i];
+                }
+
+                fixed (byte* folder = ApiItem.ToUtf8(outputDirectory))
+                fixed (Octane.RenderPassExport* p = exports)
+                {
+                    saved = Octane.NativeOctaneInterface.apiRenderEngineSaveRenderPasses((sbyte*)folder, p, (UInt32)exports.Length, (Octane.ImageSaveType)imageType,
+                                                                                         (Octane.ExrCompressionType)compressionType, exrSmallFloats, tonemap);
+                }
+            });
+            return saved;
+        }
+
+        /// <summary>
         /// Returns the statistics of the geometry in the scene being rendered.
         /// </summary>
         public static unsafe ApiGeometryStatistics GetGeometryStatistics()

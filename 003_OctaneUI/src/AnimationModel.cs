@@ -564,6 +564,19 @@ namespace OctaneUI
 
         void SaveRenderPassFrame()
         {
+            var export = _viewModel.RenderPassManager.Export;
+            var settings = export.Settings;
+            var suffix = export.ImageTypes.First(t => t.ImageType == settings.ImageType).Suffix;
+            var passes = export.RenderPassExports
+                .Where(p => settings.ExportAll || settings.RenderPasses.Contains(p.ShortName))
+                .Select(p => new RenderPassExport
+                {
+                    RenderPassId = p.RenderPassId,
+                    ExportName = FilenamePrefix + SequenceCurrent.ToString("0000") + settings.FileTemplate.Replace("%l", p.ShortName).Replace("%e", suffix)
+                })
+                .ToArray();
+
+            ApiRenderEngine.SaveRenderPasses(OutputDirectory, passes, settings.ImageType, settings.CompressionType, settings.SmallFloats, settings.Tonemap);
         }
 
         public void NewImage()

@@ -12,6 +12,7 @@ namespace OctaneUI
 	internal class RenderPassExportViewModel : OctaneUIVM.NotificationObject
 	{
 		public IList<RenderPassInfo> RenderPassExports { get { return _renderPasses; } }
+		internal RenderPassSettingsInfo Settings { get { return _settings; } }
 
 		private List<ImageTypeInfo> _imageTypes = new List<ImageTypeInfo>();
 		private List<CompressionTypeInfo> _compressionTypes = new List<CompressionTypeInfo>();

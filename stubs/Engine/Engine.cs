@@ -4,13 +4,16 @@
  * never starts by itself. While started, a restart makes the render thread sample the render
  * target's film in sampling passes up to the kernel's maximum samples, producing a plain image of
  * the film resolution for each chosen render pass and calling the new-image and statistics
- * callbacks after each pass.
+ * callbacks after each pass. It saves the latest images of chosen passes as plain files (a short
+ * header and the pixels), as it is no image library.
  */
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Text;
 using System.Threading;
 using M = ManagedOctane;
 
@@ -205,8 +208,7 @@ namespace Octane
         }
 
         /// <summary>
-        /// One RGBA image of the film for each chosen pass that is rendered: a gradient over the
-        /// film whose brightness grows with the samples taken.
+        /// One RGBA image of the film for each chosen pass that is rendered.
         /// </summary>
         private static ApiRenderImage* Images(out uint count)
         {
@@ -220,18 +222,7 @@ namespace Octane
                 image->mSizeY = _height;
                 image->mPitch = _width * 4;
                 var buffer = (byte*)Marshal.AllocHGlobal((int)(_width * _height * 4));
-                float level = (float)_samples / _maxSamples;
-                for (uint y = 0; y < _height; y++)
-                {
-                    for (uint x = 0; x < _width; x++)
-                    {
-                        var pixel = buffer + (y * _width + x) * 4;
-                        pixel[0] = (byte)(255 * level * x / _width);
-                        pixel[1] = (byte)(255 * level * y / _height);
-                        pixel[2] = (byte)(level * (passes[i] * 37 % 256));
-                        pixel[3] = 255;
-                    }
-                }
+                Pixels(buffer, passes[i]);
                 image->mBuffer = buffer;
                 image->mRenderPassId = passes[i];
                 image->mTonemappedSamplesPerPixel = image->mCalculatedSamplesPerPixel = image->mRegionSamplesPerPixel = _samples;
@@ -244,6 +235,52 @@ namespace Octane
             }
             count = (uint)passes.Length;
             return images;
+        }
+
+        /// <summary>
+        /// The pass's RGBA pixels: a gradient over the film whose brightness grows with the samples taken.
+        /// </summary>
+        private static void Pixels(byte* buffer, int pass)
+        {
+            float level = (float)_samples / _maxSamples;
+            for (uint y = 0; y < _height; y++)
+            {
+                for (uint x = 0; x < _width; x++)
+                {
+                    var pixel = buffer + (y * _width + x) * 4;
+                    pixel[0] = (byte)(255 * level * x / _width);
+                    pixel[1] = (byte)(255 * level * y / _height);
+                    pixel[2] = (byte)(level * (pass * 37 % 256));
+                    pixel[3] = 255;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the latest image of each pass to folder/export name: a text line with the pass,
+        /// the image type and the film's width and height, then the RGBA pixels. False when the
+        /// engine is not started or a pass has no image.
+        /// </summary>
+        internal static bool SavePasses(string folder, KeyValuePair<int, string>[] exports, string imageType)
+        {
+            lock (_lock)
+            {
+                if (!_started || _samples == 0 || exports.Any(e => !_passes.Contains(e.Key)))
+                    return false;
+                var pixels = new byte[_width * _height * 4];
+                foreach (var export in exports)
+                {
+                    fixed (byte* p = pixels)
+                        Pixels(p, export.Key);
+                    using (var file = File.Create(Path.Combine(folder, export.Value)))
+                    {
+                        var header = Encoding.ASCII.GetBytes(String.Format("{0} {1} {2} {3}\n", (M.RenderPassId)export.Key, imageType, _width, _height));
+                        file.Write(header, 0, header.Length);
+                        file.Write(pixels, 0, pixels.Length);
+                    }
+                }
+                return true;
+            }
         }
 
         internal static void Statistics(RenderResultStatistics* stats)

@@ -41,6 +41,7 @@ namespace Octane
     public enum ClayMode { }
     public enum RenderError { }
     public enum ImageSaveType { }
+    public enum ExrCompressionType { }
     public enum RenderDeviceState { }
     public enum ImageChannelType { }
 
@@ -334,6 +335,12 @@ namespace Octane
         public ulong mChangeLevel;
         public int mSubSampling;
         public byte mHasAlpha, mPremultipliedAlpha, mKeepEnvironment;
+    }
+
+    public unsafe struct RenderPassExport
+    {
+        public int mRenderPassId;
+        public sbyte* mExportName;
     }
 
     public struct ApiDeviceMemoryUsage

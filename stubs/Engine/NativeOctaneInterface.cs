@@ -232,6 +232,14 @@ namespace Octane
                 ids[i] = (int)passes[i];
             Engine.TonemapPasses = ids.Length > 0 ? ids : new[] { (int)M.RenderPassId.BEAUTY };
         }
+        internal static bool apiRenderEngineSaveRenderPasses(sbyte* outputDirectory, RenderPassExport* passes, uint count, ImageSaveType imageType,
+                                                             ExrCompressionType compression, bool exrSmallFloats, bool tonemap)
+        {
+            var exports = new System.Collections.Generic.KeyValuePair<int, string>[count];
+            for (int i = 0; i < count; i++)
+                exports[i] = new System.Collections.Generic.KeyValuePair<int, string>(passes[i].mRenderPassId, Native.Text(passes[i].mExportName));
+            return Engine.SavePasses(Native.Text(outputDirectory), exports, ((M.ImageSaveType)imageType).ToString());
+        }
         internal static void apiRenderEngineGetGeometryStatistics(ApiGeometryStatistics* stats) { *stats = Engine.Geometry(); }
         internal static void apiRenderEngineGetMemoryUsage(uint device, ApiDeviceMemoryUsage* usage) { *usage = Engine.Memory(device); }
 

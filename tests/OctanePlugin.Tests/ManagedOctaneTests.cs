@@ -237,6 +237,47 @@ namespace OctanePlugin.Tests
         }
 
         [Fact]
+        public void AStartedEngineSavesTheRenderPassesUnderTheirExportNames()
+        {
+            var target = EngineStandIn.NewRenderTarget();
+            target.InputNode(PinId.P_KERNEL).SetPinValue(PinId.P_MAX_SAMPLES, 4);
+            target.InputNode(PinId.P_FILM_SETTINGS).SetPinValue(PinId.P_RESOLUTION, new Int32_2(6, 3), true);
+            target.InputNode(PinId.P_RENDER_PASSES).SetPinValue(PinId.P_RENDER_PASS_Z_DEPTH, true);
+            var folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            var exports = new[]
+            {
+                new RenderPassExport { RenderPassId = RenderPassId.BEAUTY, ExportName = "f0001pass_beauty.png" },
+                new RenderPassExport { RenderPassId = RenderPassId.Z_DEPTH, ExportName = "f0001pass_z.png" },
+            };
+            var finished = new ManualResetEventSlim();
+            ApiRenderEngine.SetOnNewStatisticsCallback(userData =>
+            {
+                using (var stats = ApiRenderEngine.GetRenderResultStatistics())
+                    if (stats.Finished(RenderPassId.Z_DEPTH)) finished.Set();
+            }, null);
+            try
+            {
+                EngineStandIn.SetStarted(true);
+                ApiChangeManager.Update();
+                Assert.True(finished.Wait(TimeSpan.FromSeconds(10)));
+                Assert.True(ApiRenderEngine.SaveRenderPasses(folder, exports, ImageSaveType.PNG8, ExrCompressionType.Zip, false, false));
+            }
+            finally
+            {
+                EngineStandIn.SetStarted(false);
+                ApiRenderEngine.SetOnNewStatisticsCallback(null, null);
+            }
+            foreach (var export in exports)
+            {
+                var bytes = System.IO.File.ReadAllBytes(System.IO.Path.Combine(folder, export.ExportName));
+                var header = System.Text.Encoding.ASCII.GetString(bytes).Split('\n')[0];
+                Assert.Equal(export.RenderPassId + " PNG8 6 3", header);
+                Assert.Equal(header.Length + 1 + 6 * 3 * 4, bytes.Length);
+            }
+            Assert.False(ApiRenderEngine.SaveRenderPasses(folder, exports, ImageSaveType.PNG8, ExrCompressionType.Zip, false, false));
+        }
+
+        [Fact]
         public void ApplicationPreferencesKeepTheirValues()
         {
             var preferences = ApiProjectManager.ApplicationPreferences;
