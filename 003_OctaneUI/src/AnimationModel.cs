@@ -431,6 +431,7 @@ namespace OctaneUI
                 {
                     MessageBox.Show(String.Format("Unable to create directory '{0}': {1}", OutputDirectory, e.Message));
                     Rendering = false;
+                    _viewModel.Tasks.SetEndOfAnimation(false);
                     return;
                 }
 
@@ -517,10 +518,7 @@ namespace OctaneUI
             UpdateTimeToComplete(true);
             Rendering = false;
 
-            if (!_cancel)
-            {
-                _viewModel.Tasks.SetEndOfAnimation();
-            }
+            _viewModel.Tasks.SetEndOfAnimation(!_cancel);
         }
 
         internal void SaveSingleFrame()

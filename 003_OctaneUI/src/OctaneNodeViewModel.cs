@@ -30,7 +30,7 @@ namespace OctaneUI
 
 		public string TypeName
 		{
-			get { return "<TODO>"; }
+			get { return _node != null ? ApiInfo.NodeInfo(_node.Type).DefaultName : ""; }
 		}
 
 		private ObservableCollection<AttributeViewModel> _params;

@@ -38,6 +38,7 @@ namespace OctaneUI
             }
 
             _renderWindow.DataContext = _viewModel;
+            _viewModel.RenderLocked = !Preferences2.AutoStartRender;
             _renderWindow.Closed += _renderWindow_Closed;
             _renderWindow.Loaded += _renderWindow_Loaded;
             _renderWindow.Show();

@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using ManagedOctane;
@@ -9,6 +10,11 @@ namespace OctaneUI
 		public RenderSettings()
 		{
 			InitializeComponent();
+		}
+
+		private void Window_Activated(object sender, EventArgs e)
+		{
+			OctaneUIManager.Activated();
 		}
 
 		/// <summary>

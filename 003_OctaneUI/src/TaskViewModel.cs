@@ -368,10 +368,10 @@ namespace OctaneUI
 			}
 		}
 
-		internal void SetEndOfAnimation()
+		internal void SetEndOfAnimation(bool completed)
 		{
 			_inAnimation = false;
-			if (_endOfAnimationEnabled)
+			if (completed && _endOfAnimationEnabled)
 			{
 				Run(_endOfAnimationExecutable, _endOfAnimationArguments);
 			}

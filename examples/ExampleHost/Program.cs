@@ -2,8 +2,8 @@
  * The example host: it plays the part of the 3D host application and its native plug-in half, and
  * no more. It fills the host's scene with cameras, starts the plug-in through Bootstrap and the
  * engine through OctaneUIManager, translates the scene into the engine's root graph, hands over
- * the document's settings, time and cameras, opens the render window and the render settings, and
- * runs the WPF dispatcher until they close. Each step is printed; where WPF is missing, as under
+ * the document's settings, opens the render window and the render settings, passes the time and
+ * cameras to them, and runs the WPF dispatcher until they close. Each step is printed; where WPF is missing, as under
  * Mono, the example stops at the first step that needs it and says so.
  */
 using System;
@@ -32,8 +32,8 @@ internal static class ExampleHost
             Step("Starting the render engine (OctaneUIManager.InitializeOctane)", OctaneUIManager.InitializeOctane);
             Step("Translating the scene into the engine's root graph", TranslateScene);
             Step("Handing over the document's animation and task settings", HandOverSettings);
-            Step("Passing the time and the camera list", PassTimeAndCameras);
             Step("Opening the render window and the render settings", OpenWindows);
+            Step("Passing the time and the camera list", PassTimeAndCameras);
             Step("Running the WPF dispatcher until the windows close", RunDispatcher);
             Step("Shutting the render engine down (OctaneUIManager.ShutdownOctane)", OctaneUIManager.ShutdownOctane);
             return 0;

@@ -51,8 +51,8 @@ namespace ManagedOctane
 
         internal static bool bac(Octane.ApiNode* n, Octane.PinId id, Octane.ApiNode* source, bool doCycleCheck) { return N(n).CanConnect(P(n, id), N(source), doCycleCheck); }
         internal static bool bab(Octane.ApiNode* n, uint index, Octane.ApiNode* source, bool doCycleCheck) { return N(n).CanConnect(Px(n, index), N(source), doCycleCheck); }
-        internal static void baa(Octane.ApiNode* n, Octane.PinId id, Octane.ApiNode* source, bool evaluate, bool doCycleCheck) { N(n).Connect(P(n, id), N(source), doCycleCheck); }
-        internal static void azz(Octane.ApiNode* n, uint index, Octane.ApiNode* source, bool evaluate, bool doCycleCheck) { N(n).Connect(Px(n, index), N(source), doCycleCheck); }
+        internal static void baa(Octane.ApiNode* n, Octane.PinId id, Octane.ApiNode* source, bool evaluate, bool doCycleCheck) { N(n).Connect(P(n, id), N(source), evaluate, doCycleCheck); }
+        internal static void azz(Octane.ApiNode* n, uint index, Octane.ApiNode* source, bool evaluate, bool doCycleCheck) { N(n).Connect(Px(n, index), N(source), evaluate, doCycleCheck); }
         internal static Octane.ApiNode* azy(Octane.ApiNode* n, Octane.PinId id) { var p = P(n, id); return p == null ? null : Ptr<Octane.ApiNode>(p.Input as Octane.Node); }
         internal static Octane.ApiNode* azx(Octane.ApiNode* n, uint index) { var p = Px(n, index); return p == null ? null : Ptr<Octane.ApiNode>(p.Input as Octane.Node); }
         internal static Octane.ApiNode* azw(Octane.ApiNode* n, Octane.PinId id) { return azy(n, id); }

@@ -270,14 +270,16 @@ namespace Octane
         }
 
         /// <summary>
-        /// Whether this node is the given node or takes it as an input somewhere upstream.
+        /// Whether this node is the given node or takes it as an input somewhere upstream. Each
+        /// node is visited once, so a cycle joined without the check ends the walk.
         /// </summary>
-        internal bool DependsOn(Node node)
+        internal bool DependsOn(Node node, HashSet<Node> visited = null)
         {
-            return this == node || Pins.Any(p => p.Input is Node && ((Node)p.Input).DependsOn(node));
+            visited = visited ?? new HashSet<Node>();
+            return this == node || (visited.Add(this) && Pins.Any(p => p.Input is Node && ((Node)p.Input).DependsOn(node, visited)));
         }
 
-        internal void Connect(Pin pin, Node source, bool doCycleCheck)
+        internal void Connect(Pin pin, Node source, bool evaluate, bool doCycleCheck)
         {
             if (pin == null || pin.Input == source)
                 return;
@@ -287,7 +289,7 @@ namespace Octane
                 pin.Input.Destroy();
             pin.Input = source;
             pin.Owned = false;
-            pin.Dirty = true;
+            pin.Dirty = !evaluate;
             Scene.Changed(this, M.ApiChangeManager.ChangeEventType.CONNECTION_CHANGED);
         }
 
@@ -303,7 +305,7 @@ namespace Octane
                 item.Destroy();
                 return null;
             }
-            Connect(pin, null, false);
+            Connect(pin, null, false, false);
             item.PinOwner = this;
             pin.Input = item;
             pin.Owned = true;

@@ -176,9 +176,10 @@ namespace Octane
         /// </summary>
         internal static string Label(Enum value)
         {
-            var name = value.ToString();
-            if (name.Length > 2 && name[1] == '_')
-                name = name.Substring(2);
+            var name = value.ToString().TrimStart('_');
+            var prefix = new[] { "NT_", "PT_", "AT_", "GT_", "P_", "A_" }.FirstOrDefault(name.StartsWith);
+            if (prefix != null)
+                name = name.Substring(prefix.Length);
             return name.Replace('_', ' ').ToLowerInvariant();
         }
 

@@ -97,9 +97,11 @@ namespace OctanePlugin.Tests
         }
 
         [Fact]
-        public void AnimationTasksRunAtTheirFrameAndAtTheEndAndHoldTheRenderTasksUntilThen()
+        public void AnimationTasksRunAtTheirFrameAndAtTheEndAndHoldTheRenderTasksUntilTheSequenceEnds()
         {
-            EngineStandIn.NewRenderTarget();
+            var target = EngineStandIn.NewRenderTarget();
+            target.InputNode(PinId.P_KERNEL).SetPinValue(PinId.P_MAX_SAMPLES, 4);
+            target.InputNode(PinId.P_FILM_SETTINGS).SetPinValue(PinId.P_RESOLUTION, new Int32_2(8, 8), true);
             var monitor = new RenderMonitor();
             var tasks = new TaskViewModel(monitor)
             {
@@ -110,14 +112,34 @@ namespace OctanePlugin.Tests
 
             tasks.AnimationStarted();
             tasks.SetFrameCount(1);
-            using (var stats = new RenderResultStatistics())
-                monitor.Update(stats);
             tasks.SetFrameCount(2);
             Assert.True(Appears(Mark("frame")));
-            tasks.SetEndOfAnimation();
+            tasks.SetEndOfAnimation(true);
             Assert.True(Appears(Mark("animation")));
-            Assert.False(File.Exists(Mark("end")));
-            Assert.True(tasks.EndOfRenderEnabled);
+            File.Delete(Mark("animation"));
+
+            // A sequence that is cancelled after an image completed: the end-of-render task waits
+            // for the sequence's end, then runs for the next image.
+            var completed = new AutoResetEvent(false);
+            monitor.ImageCompleted += (sender, e) => completed.Set();
+            ApiRenderEngine.SetOnNewStatisticsCallback(userData => { using (var stats = ApiRenderEngine.GetRenderResultStatistics()) monitor.Update(stats); }, null);
+            try
+            {
+                EngineStandIn.SetStarted(true);
+                tasks.AnimationStarted();
+                ApiRenderEngine.RestartRendering();
+                Assert.True(completed.WaitOne(TimeSpan.FromSeconds(10)));
+                Assert.True(tasks.EndOfRenderEnabled);
+                tasks.SetEndOfAnimation(false);
+                ApiRenderEngine.RestartRendering();
+                Assert.True(Appears(Mark("end")));
+            }
+            finally
+            {
+                EngineStandIn.SetStarted(false);
+                ApiRenderEngine.SetOnNewStatisticsCallback(null, null);
+            }
+            Assert.False(File.Exists(Mark("animation")));
         }
 
         [Fact]
