@@ -3,8 +3,8 @@
  * no more. It fills the host's scene with cameras, starts the plug-in through Bootstrap and the
  * engine through OctaneUIManager, translates the scene into the engine's root graph, hands over
  * the document's settings, opens the render window and the render settings, passes the time and
- * cameras to them, and runs the WPF dispatcher until they close. Each step is printed; where WPF is missing, as under
- * Mono, the example stops at the first step that needs it and says so.
+ * cameras to them, and runs the WPF dispatcher until they close. Each step is printed; where WPF
+ * is missing, as under Mono, the example stops at the first step that needs it and says so.
  */
 using System;
 using System.IO;

@@ -3,6 +3,7 @@
  * calls, answered from the scene, the type table and the engine of the files beside this one.
  */
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -235,9 +236,9 @@ namespace Octane
         internal static bool apiRenderEngineSaveRenderPasses(sbyte* outputDirectory, RenderPassExport* passes, uint count, ImageSaveType imageType,
                                                              ExrCompressionType compression, bool exrSmallFloats, bool tonemap)
         {
-            var exports = new System.Collections.Generic.KeyValuePair<int, string>[count];
+            var exports = new KeyValuePair<int, string>[count];
             for (int i = 0; i < count; i++)
-                exports[i] = new System.Collections.Generic.KeyValuePair<int, string>(passes[i].mRenderPassId, Native.Text(passes[i].mExportName));
+                exports[i] = new KeyValuePair<int, string>(passes[i].mRenderPassId, Native.Text(passes[i].mExportName));
             return Engine.SavePasses(Native.Text(outputDirectory), exports, ((M.ImageSaveType)imageType).ToString());
         }
         internal static void apiRenderEngineGetGeometryStatistics(ApiGeometryStatistics* stats) { *stats = Engine.Geometry(); }

@@ -28,6 +28,17 @@ namespace OctanePlugin.Tests
             ApiProjectManager.ResetProject();
             return ApiNode.Create(NodeType.NT_RENDERTARGET, ApiProjectManager.RootNodeGraph);
         }
+
+        /// <summary>
+        /// The same, rendering up to the given samples per pixel on a film of the given size.
+        /// </summary>
+        internal static ApiNode NewRenderTarget(int maxSamples, Int32_2 resolution)
+        {
+            var target = NewRenderTarget();
+            target.InputNode(PinId.P_KERNEL).SetPinValue(PinId.P_MAX_SAMPLES, maxSamples);
+            target.InputNode(PinId.P_FILM_SETTINGS).SetPinValue(PinId.P_RESOLUTION, resolution, true);
+            return target;
+        }
     }
 
     public class ManagedOctaneTests
@@ -188,9 +199,7 @@ namespace OctanePlugin.Tests
         [Fact]
         public void AStartedEngineRendersTheRenderTargetThroughTheCallbacks()
         {
-            var target = EngineStandIn.NewRenderTarget();
-            target.InputNode(PinId.P_KERNEL).SetPinValue(PinId.P_MAX_SAMPLES, 20);
-            target.InputNode(PinId.P_FILM_SETTINGS).SetPinValue(PinId.P_RESOLUTION, new Int32_2(16, 8), true);
+            var target = EngineStandIn.NewRenderTarget(20, new Int32_2(16, 8));
             target.InputNode(PinId.P_RENDER_PASSES).SetPinValue(PinId.P_RENDER_PASS_Z_DEPTH, true);
             ApiRenderEngine.SetAsyncTonemapRenderPasses(new[] { RenderPassId.Z_DEPTH });
 
@@ -239,9 +248,7 @@ namespace OctanePlugin.Tests
         [Fact]
         public void AStartedEngineSavesTheRenderPassesUnderTheirExportNames()
         {
-            var target = EngineStandIn.NewRenderTarget();
-            target.InputNode(PinId.P_KERNEL).SetPinValue(PinId.P_MAX_SAMPLES, 4);
-            target.InputNode(PinId.P_FILM_SETTINGS).SetPinValue(PinId.P_RESOLUTION, new Int32_2(6, 3), true);
+            var target = EngineStandIn.NewRenderTarget(4, new Int32_2(6, 3));
             target.InputNode(PinId.P_RENDER_PASSES).SetPinValue(PinId.P_RENDER_PASS_Z_DEPTH, true);
             var folder = System.IO.Directory.CreateDirectory(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
             var exports = new[]

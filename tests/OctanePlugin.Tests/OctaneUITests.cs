@@ -62,9 +62,7 @@ namespace OctanePlugin.Tests
         [Fact]
         public void TasksRunTheirProgramsAtTheEndOfARenderAndAtASampleCount()
         {
-            var target = EngineStandIn.NewRenderTarget();
-            target.InputNode(PinId.P_KERNEL).SetPinValue(PinId.P_MAX_SAMPLES, 20);
-            target.InputNode(PinId.P_FILM_SETTINGS).SetPinValue(PinId.P_RESOLUTION, new Int32_2(8, 8), true);
+            EngineStandIn.NewRenderTarget(20, new Int32_2(8, 8));
             var monitor = new RenderMonitor();
             var tasks = new TaskViewModel(monitor)
             {
@@ -99,9 +97,7 @@ namespace OctanePlugin.Tests
         [Fact]
         public void AnimationTasksRunAtTheirFrameAndAtTheEndAndHoldTheRenderTasksUntilTheSequenceEnds()
         {
-            var target = EngineStandIn.NewRenderTarget();
-            target.InputNode(PinId.P_KERNEL).SetPinValue(PinId.P_MAX_SAMPLES, 4);
-            target.InputNode(PinId.P_FILM_SETTINGS).SetPinValue(PinId.P_RESOLUTION, new Int32_2(8, 8), true);
+            EngineStandIn.NewRenderTarget(4, new Int32_2(8, 8));
             var monitor = new RenderMonitor();
             var tasks = new TaskViewModel(monitor)
             {
