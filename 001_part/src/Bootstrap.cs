@@ -19,10 +19,10 @@ internal class Bootstrap
         for (int i = 0; i < refs.Length; ++i)
         {
             var shortName = refs[i].FullName.Substring(0, refs[i].FullName.IndexOf(","));
-            var shortArg = args.Name.Substring(0, args.Name.IndexOf(","));
+            var shortArg = args.Name.Split(',')[0];
             if (shortName == shortArg)
             {
-                resolved = _assemblyPath + "\\" + args.Name.Substring(0, args.Name.IndexOf(",")) + ".dll";
+                resolved = _assemblyPath + "\\" + shortArg + ".dll";
                 break;
             }
         }

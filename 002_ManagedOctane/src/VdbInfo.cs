@@ -32,6 +32,7 @@ namespace ManagedOctane
 				// Module1.aql runs on the pointer before delete frees it.
 				Module1.aql(info);
 				Module1.delete(info);
+				_info = null;
 			}
 		}
 

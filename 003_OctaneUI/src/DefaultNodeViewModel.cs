@@ -42,7 +42,7 @@ namespace OctaneUI
 		{
 			get
 			{
-				if (Node != null)
+				if (PinNode != null)
 				{
 					// A new wrapper is built on every read.
 					return new OctaneNodeViewModel(PinNode);

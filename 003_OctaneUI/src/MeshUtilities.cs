@@ -44,6 +44,10 @@ namespace OctaneUI
                                 ++matrixCount;
                             }
                         }
+                        if (currentMatrices != null && currentMatrices.Length != matrixCount)
+                        {
+                            allSame = true;
+                        }
                     }
                 }
                 catch (Exception ex)
@@ -84,12 +88,20 @@ namespace OctaneUI
         {
             if (filePath.EndsWith(".zip", StringComparison.OrdinalIgnoreCase))
             {
-                var archive = new ZipArchive(File.OpenRead(filePath), ZipArchiveMode.Read);
-                foreach (var entry in archive.Entries)
+                using (var archive = new ZipArchive(File.OpenRead(filePath), ZipArchiveMode.Read))
                 {
-                    if (entry.Name.EndsWith(".csv", StringComparison.OrdinalIgnoreCase))
+                    foreach (var entry in archive.Entries)
                     {
-                        return new StreamReader(entry.Open());
+                        if (entry.Name.EndsWith(".csv", StringComparison.OrdinalIgnoreCase))
+                        {
+                            var text = new MemoryStream();
+                            using (var stream = entry.Open())
+                            {
+                                stream.CopyTo(text);
+                            }
+                            text.Position = 0;
+                            return new StreamReader(text);
+                        }
                     }
                 }
                 throw new InvalidOperationException("Unable to find a .csv file in the archive.");
@@ -138,11 +150,16 @@ namespace OctaneUI
                             ++valueCount;
                         }
                     }
+                    if (currentCenters.Length != valueCount)
+                    {
+                        allSame = true;
+                    }
                 }
             }
             catch (Exception ex)
             {
                 System.Windows.MessageBox.Show(ex.ToString());
+                centers.Clear();
             }
 
             if (centers.Count > 0)

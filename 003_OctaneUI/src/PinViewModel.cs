@@ -67,15 +67,15 @@ namespace OctaneUI
 			get { return _pinNode; }
 			set 
 			{
-				// Connects only when the owner accepts the new node at this index. Assigning the
-				// node already held does nothing.
+				// Connects and keeps the new node only when the owner accepts it at this index.
+				// Assigning the node already held does nothing.
 				if (_pinNode != value)
 				{
 					if (_node.CanConnectToIx(_index, value))
 					{
 						_node.ConnectToIx(_index, value);
+						_pinNode = value;
 					}
-					_pinNode = value;
 				}
 			}
 		}

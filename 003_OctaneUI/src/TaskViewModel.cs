@@ -428,6 +428,7 @@ namespace OctaneUI
 			{
 				ApiLogManager.Log(string.Format("Failed to start '{0}': {1}", executable, ex.Message));
 			}
+			process.Dispose();
 		}
 	}
 }

@@ -320,6 +320,16 @@ namespace OctanePlugin.Tests
         }
 
         [Fact]
+        public void AVdbInfoThatCouldNotReadItsFileIsReleasedOnlyOnce()
+        {
+            var vdb = new VdbInfo(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".vdb"));
+            Assert.False(vdb.Valid());
+            Assert.Equal(0u, vdb.GridCount());
+            vdb.Dispose();
+            vdb.Dispose();
+        }
+
+        [Fact]
         public void VectorAndMatrixMath()
         {
             var rotation = MatrixF.MakeRotZ((float)Math.PI / 2);

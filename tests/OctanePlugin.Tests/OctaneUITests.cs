@@ -257,6 +257,9 @@ namespace OctanePlugin.Tests
             Assert.Equal(2.0f, matrix[1].X, 5);
             Assert.Equal(0.5f, matrix[1].W, 5);
 
+            var mesh = (DefaultNodeViewModel)Editor(target, PinId.P_MESH, (n, i, p, v) => new DefaultNodeViewModel(n, i, p, v));
+            Assert.Null(mesh.NodeViewModel);
+
             Assert.Equal(changes + 6, Host.Host_RenderTargetChanges());
         }
 
