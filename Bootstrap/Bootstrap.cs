@@ -43,24 +43,17 @@ internal class Bootstrap
 
     public static void Initialize()
     {
-        AppDomain currentDomain = null;
-        string path = null;
-        Exception ex = null;
         if (!_initialized)
         {
             try
             {
-                currentDomain = AppDomain.CurrentDomain;
-                currentDomain.AssemblyResolve += new ResolveEventHandler(MyResolveEventHandler);
-                path = System.Reflection.Assembly.GetExecutingAssembly().Location;
-                _assemblyPath = System.IO.Path.GetDirectoryName(path);
+                AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(MyResolveEventHandler);
+                _assemblyPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 _initialized = true;
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
-                ex = e;
                 System.Windows.MessageBox.Show(ex.ToString());
-                return;
             }
         }
     }
@@ -104,36 +97,30 @@ internal class Bootstrap
 
     public static void SetTime(int tick, int totalTicks, int ticksPerFrame)
     {
-        Exception ex = null;
         if (_initialized)
         {
             try
             {
                 OctaneUIManager.SetTime(tick, totalTicks, ticksPerFrame);
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
-                ex = e;
                 System.Windows.MessageBox.Show(ex.ToString());
-                return;
             }
         }
     }
 
     public static void SetAutoFocus(bool enabled)
     {
-        Exception ex = null;
         if (_initialized)
         {
             try
             {
                 OctaneUIManager.SetAutoFocus(enabled);
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
-                ex = e;
                 System.Windows.MessageBox.Show(ex.ToString());
-                return;
             }
         }
     }
@@ -205,8 +192,7 @@ internal class Bootstrap
     }
     public unsafe static void DelayEditMasterShader(void* masterShader, bool useNodeEditor)
     {
-        var m = new IntPtr(masterShader);
-        OctaneUIManager.DelayEditMasterShader(m, useNodeEditor);
+        OctaneUIManager.DelayEditMasterShader(new IntPtr(masterShader), useNodeEditor);
     }
 
     public static uint OctanePluginVersion()
