@@ -95,9 +95,9 @@ internal static class ExampleHost
 
     private static unsafe void HandOverSettings()
     {
-        var videos = Path.Combine(Path.GetTempPath(), "example-host");
+        var imageDirectory = Path.Combine(Path.GetTempPath(), "example-host");
         fixed (byte* prefix = Encoding.ASCII.GetBytes("shot\0"))
-        fixed (byte* directory = Encoding.ASCII.GetBytes(videos + "\0"))
+        fixed (byte* directory = Encoding.ASCII.GetBytes(imageDirectory + "\0"))
         {
             Bootstrap.LoadAnimationSettings((uint)SaveFileType.PNG, (sbyte*)prefix, (sbyte*)directory, false, false);
         }
