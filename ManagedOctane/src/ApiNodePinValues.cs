@@ -43,7 +43,7 @@ namespace ManagedOctane
 		public unsafe MatrixF GetPinMatrix(string name)
 		{
 			MatrixF value;
-			ManagedOctane.Module1.ayr(Native, PinIx(name), (float*)&value);
+			ManagedOctane.Module1.apiNodeGetPinMatrixIx(Native, PinIx(name), (float*)&value);
 			return value;
 		}
 
@@ -52,14 +52,14 @@ namespace ManagedOctane
 			uint index = PinIx(name);
 			return new ApiFilePath
 			{
-				Package = ManagedOctane.Module1.afv(ManagedOctane.Module1.ayt(Native, index)),
-				FileName = ManagedOctane.Module1.afv(ManagedOctane.Module1.ayq(Native, index))
+				Package = ManagedOctane.Module1.utf8ToString(ManagedOctane.Module1.apiNodeGetPinPackageIx(Native, index)),
+				FileName = ManagedOctane.Module1.utf8ToString(ManagedOctane.Module1.apiNodeGetPinStringIx(Native, index))
 			};
 		}
 
 		public Int32_3 GetPinInt3(string name) { return GetPinInt3Ix(PinIx(name)); }
 		public Int32_3 GetPinInt3(PinId id) { return GetPinInt3Ix(PinIx(id)); }
-		public unsafe Int32_3 GetPinInt3Ix(uint index) { return ManagedOctane.Module1.ays(Native, index); }
+		public unsafe Int32_3 GetPinInt3Ix(uint index) { return ManagedOctane.Module1.apiNodeGetPinInt3Ix(Native, index); }
 
 		public Int32_2 GetPinInt2(string name) { return GetPinInt2Ix(PinIx(name)); }
 		public Int32_2 GetPinInt2(PinId id) { return GetPinInt2Ix(PinIx(id)); }
@@ -71,7 +71,7 @@ namespace ManagedOctane
 
 		public Float_3 GetPinFloat3(string name) { return GetPinFloat3Ix(PinIx(name)); }
 		public Float_3 GetPinFloat3(PinId id) { return GetPinFloat3Ix(PinIx(id)); }
-		public unsafe Float_3 GetPinFloat3Ix(uint index) { return ManagedOctane.Module1.ayv(Native, index); }
+		public unsafe Float_3 GetPinFloat3Ix(uint index) { return ManagedOctane.Module1.apiNodeGetPinFloat3Ix(Native, index); }
 
 		public Float_2 GetPinFloat2(string name) { return GetPinFloat2Ix(PinIx(name)); }
 		public Float_2 GetPinFloat2(PinId id) { return GetPinFloat2Ix(PinIx(id)); }
@@ -102,7 +102,7 @@ namespace ManagedOctane
 			fixed (byte* package = ApiItem.ToUtf8(value.Package))
 			fixed (byte* fileName = ApiItem.ToUtf8(value.FileName))
 			{
-				ManagedOctane.Module1.ayn(Native, index, (sbyte*)package, (sbyte*)fileName, evaluate);
+				ManagedOctane.Module1.apiNodeSetPinValueIx(Native, index, (sbyte*)package, (sbyte*)fileName, evaluate);
 			}
 		}
 
@@ -110,13 +110,13 @@ namespace ManagedOctane
 		{
 			fixed (byte* text = ApiItem.ToUtf8(value))
 			{
-				ManagedOctane.Module1.ayn(Native, index, (sbyte*)text, evaluate);
+				ManagedOctane.Module1.apiNodeSetPinValueIx(Native, index, (sbyte*)text, evaluate);
 			}
 		}
 
 		public unsafe void SetPinValueIx(uint index, MatrixF value, bool evaluate)
 		{
-			ManagedOctane.Module1.ayn(Native, index, (float*)&value, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValueIx(Native, index, (float*)&value, evaluate);
 		}
 
 		public void SetPinValueIx(uint index, Int32_2 value, bool evaluate) { SetPinValueIx(index, new Int32_3(value.X, value.Y, 0), evaluate); }

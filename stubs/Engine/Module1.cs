@@ -1,6 +1,6 @@
 /*
- * STAND-IN for the engine side of ManagedOctane's thunks (not the engine): the short-named
- * functions of Module1 that the node wrappers call, the C runtime functions, the statistics
+ * STAND-IN for the engine side of ManagedOctane's thunks (not the engine): the functions of
+ * Module1 that the node wrappers call, the C runtime functions, the statistics
  * marshalling of MarshalOctane, and the geometry exporter and VDB reader behind their wrappers.
  */
 using System;
@@ -22,50 +22,50 @@ namespace ManagedOctane
         private static Octane.ApiNodePinInfo* Info(Pin pin) { return pin == null ? Types.NoPinInfo : pin.Def.Info; }
         private static T* Ptr<T>(Item item) where T : unmanaged { return (T*)Scene.Ptr(item); }
 
-        internal static string afv(sbyte* text) { return ApiItem.PtrToStringUtf8(text); }
+        internal static string utf8ToString(sbyte* text) { return ApiItem.PtrToStringUtf8(text); }
 
-        internal static Octane.ApiNode* bgf(Octane.NodeType type, Octane.ApiNodeGraph* owner, bool configurePins) { return Ptr<Octane.ApiNode>(Scene.CreateNode((int)type, Scene.Of<Graph>(owner), configurePins)); }
-        internal static Octane.ApiNodeInfo* bay(Octane.ApiNode* n) { return N(n).Def.Info; }
-        internal static Octane.NodeType bax(Octane.ApiNode* n) { return (Octane.NodeType)N(n).Def.Type; }
-        internal static void baw(Octane.ApiNode* n) { N(n).ConfigureEmptyPins(); }
-        internal static uint bav(Octane.ApiNode* n) { N(n).UpdateDynamicPins(); return (uint)N(n).Pins.Count; }
-        internal static uint bau(Octane.ApiNode* n) { return (uint)N(n).Def.Pins.Length; }
-        internal static uint bat(Octane.ApiNode* n) { return bav(n) - bau(n); }
+        internal static Octane.ApiNode* apiNodeCreate(Octane.NodeType type, Octane.ApiNodeGraph* owner, bool configurePins) { return Ptr<Octane.ApiNode>(Scene.CreateNode((int)type, Scene.Of<Graph>(owner), configurePins)); }
+        internal static Octane.ApiNodeInfo* apiNodeInfo(Octane.ApiNode* n) { return N(n).Def.Info; }
+        internal static Octane.NodeType apiNodeType(Octane.ApiNode* n) { return (Octane.NodeType)N(n).Def.Type; }
+        internal static void apiNodeConfigureEmptyPins(Octane.ApiNode* n) { N(n).ConfigureEmptyPins(); }
+        internal static uint apiNodePinCount(Octane.ApiNode* n) { N(n).UpdateDynamicPins(); return (uint)N(n).Pins.Count; }
+        internal static uint apiNodeStaticPinCount(Octane.ApiNode* n) { return (uint)N(n).Def.Pins.Length; }
+        internal static uint apiNodeDynPinCount(Octane.ApiNode* n) { return apiNodePinCount(n) - apiNodeStaticPinCount(n); }
 
-        internal static bool bas(Octane.ApiNode* n, Octane.PinId id) { return P(n, id) != null; }
-        internal static bool bar(Octane.ApiNode* n, uint index) { return Px(n, index) != null; }
-        internal static Octane.PinId bao(Octane.ApiNode* n, uint index) { var p = Px(n, index); return (Octane.PinId)(p == null ? 0 : p.Def.Id); }
-        internal static sbyte* ban(Octane.ApiNode* n, Octane.PinId id) { return Info(P(n, id))->mStaticName; }
-        internal static sbyte* bam(Octane.ApiNode* n, uint index) { return Info(Px(n, index))->mStaticName; }
-        internal static sbyte* bal(Octane.ApiNode* n, Octane.PinId id) { return Info(P(n, id))->mStaticLabel; }
-        internal static sbyte* bak(Octane.ApiNode* n, uint index) { return Info(Px(n, index))->mStaticLabel; }
-        internal static Octane.NodePinType baj(Octane.ApiNode* n, Octane.PinId id) { return (Octane.NodePinType)Info(P(n, id))->mType; }
-        internal static Octane.NodePinType bai(Octane.ApiNode* n, uint index) { return (Octane.NodePinType)Info(Px(n, index))->mType; }
-        internal static Octane.ApiNodePinInfo* bah(Octane.ApiNode* n, Octane.PinId id) { return Info(P(n, id)); }
-        internal static Octane.ApiNodePinInfo* bag(Octane.ApiNode* n, uint index) { return Info(Px(n, index)); }
+        internal static bool apiNodeHasPin(Octane.ApiNode* n, Octane.PinId id) { return P(n, id) != null; }
+        internal static bool apiNodeHasPinIx(Octane.ApiNode* n, uint index) { return Px(n, index) != null; }
+        internal static Octane.PinId apiNodePinIdIx(Octane.ApiNode* n, uint index) { var p = Px(n, index); return (Octane.PinId)(p == null ? 0 : p.Def.Id); }
+        internal static sbyte* apiNodePinName(Octane.ApiNode* n, Octane.PinId id) { return Info(P(n, id))->mStaticName; }
+        internal static sbyte* apiNodePinNameIx(Octane.ApiNode* n, uint index) { return Info(Px(n, index))->mStaticName; }
+        internal static sbyte* apiNodePinLabel(Octane.ApiNode* n, Octane.PinId id) { return Info(P(n, id))->mStaticLabel; }
+        internal static sbyte* apiNodePinLabelIx(Octane.ApiNode* n, uint index) { return Info(Px(n, index))->mStaticLabel; }
+        internal static Octane.NodePinType apiNodePinType(Octane.ApiNode* n, Octane.PinId id) { return (Octane.NodePinType)Info(P(n, id))->mType; }
+        internal static Octane.NodePinType apiNodePinTypeIx(Octane.ApiNode* n, uint index) { return (Octane.NodePinType)Info(Px(n, index))->mType; }
+        internal static Octane.ApiNodePinInfo* apiNodePinInfo(Octane.ApiNode* n, Octane.PinId id) { return Info(P(n, id)); }
+        internal static Octane.ApiNodePinInfo* apiNodePinInfoIx(Octane.ApiNode* n, uint index) { return Info(Px(n, index)); }
         // There are no linker nodes in the stand-in.
-        internal static Octane.ApiNodePinInfo* azp(Octane.ApiNode* n) { return Types.NoPinInfo; }
-        internal static bool baf(Octane.ApiNode* n) { return N(n).Pins.Any(p => p.Dirty); }
-        internal static bool bae(Octane.ApiNode* n, Octane.PinId id) { var p = P(n, id); return p != null && p.Dirty; }
-        internal static bool bad(Octane.ApiNode* n, uint index) { var p = Px(n, index); return p != null && p.Dirty; }
+        internal static Octane.ApiNodePinInfo* apiNodeBuildLinkerNodePinInfo(Octane.ApiNode* n) { return Types.NoPinInfo; }
+        internal static bool apiNodePinsAreDirty(Octane.ApiNode* n) { return N(n).Pins.Any(p => p.Dirty); }
+        internal static bool apiNodeIsDirtyPin(Octane.ApiNode* n, Octane.PinId id) { var p = P(n, id); return p != null && p.Dirty; }
+        internal static bool apiNodeIsDirtyPinIx(Octane.ApiNode* n, uint index) { var p = Px(n, index); return p != null && p.Dirty; }
 
-        internal static bool bac(Octane.ApiNode* n, Octane.PinId id, Octane.ApiNode* source, bool doCycleCheck) { return N(n).CanConnect(P(n, id), N(source), doCycleCheck); }
-        internal static bool bab(Octane.ApiNode* n, uint index, Octane.ApiNode* source, bool doCycleCheck) { return N(n).CanConnect(Px(n, index), N(source), doCycleCheck); }
-        internal static void baa(Octane.ApiNode* n, Octane.PinId id, Octane.ApiNode* source, bool evaluate, bool doCycleCheck) { N(n).Connect(P(n, id), N(source), evaluate, doCycleCheck); }
-        internal static void azz(Octane.ApiNode* n, uint index, Octane.ApiNode* source, bool evaluate, bool doCycleCheck) { N(n).Connect(Px(n, index), N(source), evaluate, doCycleCheck); }
-        internal static Octane.ApiNode* azy(Octane.ApiNode* n, Octane.PinId id) { var p = P(n, id); return p == null ? null : Ptr<Octane.ApiNode>(p.Input as Octane.Node); }
-        internal static Octane.ApiNode* azx(Octane.ApiNode* n, uint index) { var p = Px(n, index); return p == null ? null : Ptr<Octane.ApiNode>(p.Input as Octane.Node); }
-        internal static Octane.ApiNode* azw(Octane.ApiNode* n, Octane.PinId id) { return azy(n, id); }
-        internal static Octane.ApiNode* azv(Octane.ApiNode* n, uint index) { return azx(n, index); }
-        internal static Octane.ApiItem* azo(Octane.ApiNode* n, Octane.PinId id) { var p = P(n, id); return p != null && p.Owned ? Ptr<Octane.ApiItem>(p.Input) : null; }
-        internal static Octane.ApiItem* azn(Octane.ApiNode* n, uint index) { var p = Px(n, index); return p != null && p.Owned ? Ptr<Octane.ApiItem>(p.Input) : null; }
+        internal static bool apiNodeCanConnectTo(Octane.ApiNode* n, Octane.PinId id, Octane.ApiNode* source, bool doCycleCheck) { return N(n).CanConnect(P(n, id), N(source), doCycleCheck); }
+        internal static bool apiNodeCanConnectToIx(Octane.ApiNode* n, uint index, Octane.ApiNode* source, bool doCycleCheck) { return N(n).CanConnect(Px(n, index), N(source), doCycleCheck); }
+        internal static void apiNodeConnectTo(Octane.ApiNode* n, Octane.PinId id, Octane.ApiNode* source, bool evaluate, bool doCycleCheck) { N(n).Connect(P(n, id), N(source), evaluate, doCycleCheck); }
+        internal static void apiNodeConnectToIx(Octane.ApiNode* n, uint index, Octane.ApiNode* source, bool evaluate, bool doCycleCheck) { N(n).Connect(Px(n, index), N(source), evaluate, doCycleCheck); }
+        internal static Octane.ApiNode* apiNodeConnectedNode(Octane.ApiNode* n, Octane.PinId id) { var p = P(n, id); return p == null ? null : Ptr<Octane.ApiNode>(p.Input as Octane.Node); }
+        internal static Octane.ApiNode* apiNodeConnectedNodeIx(Octane.ApiNode* n, uint index) { var p = Px(n, index); return p == null ? null : Ptr<Octane.ApiNode>(p.Input as Octane.Node); }
+        internal static Octane.ApiNode* apiNodeInputNode(Octane.ApiNode* n, Octane.PinId id) { return apiNodeConnectedNode(n, id); }
+        internal static Octane.ApiNode* apiNodeInputNodeIx(Octane.ApiNode* n, uint index) { return apiNodeConnectedNodeIx(n, index); }
+        internal static Octane.ApiItem* apiNodeOwnedItem(Octane.ApiNode* n, Octane.PinId id) { var p = P(n, id); return p != null && p.Owned ? Ptr<Octane.ApiItem>(p.Input) : null; }
+        internal static Octane.ApiItem* apiNodeOwnedItemIx(Octane.ApiNode* n, uint index) { var p = Px(n, index); return p != null && p.Owned ? Ptr<Octane.ApiItem>(p.Input) : null; }
 
-        internal static Octane.ApiNodeGraph* azm(Octane.ApiNode* n, Octane.PinId id, Octane.NodeGraphType type, bool evaluate) { return Ptr<Octane.ApiNodeGraph>(N(n).Own(P(n, id), new Graph((int)type, null))); }
-        internal static Octane.ApiNode* azm(Octane.ApiNode* n, Octane.PinId id, Octane.NodeType type, bool configurePins, bool evaluate) { return Ptr<Octane.ApiNode>(N(n).Own(P(n, id), Scene.CreateNode((int)type, null, configurePins))); }
-        internal static Octane.ApiNodeGraph* azl(Octane.ApiNode* n, uint index, Octane.NodeGraphType type, bool evaluate) { return Ptr<Octane.ApiNodeGraph>(N(n).Own(Px(n, index), new Graph((int)type, null))); }
-        internal static Octane.ApiNode* azl(Octane.ApiNode* n, uint index, Octane.NodeType type, bool configurePins, bool evaluate) { return Ptr<Octane.ApiNode>(N(n).Own(Px(n, index), Scene.CreateNode((int)type, null, configurePins))); }
-        internal static Octane.ApiItem* azk(Octane.ApiNode* n, Octane.PinId id, Octane.ApiItem* source, bool evaluate) { return Ptr<Octane.ApiItem>(N(n).Own(P(n, id), Scene.Of<Item>(source).Copy())); }
-        internal static Octane.ApiItem* azj(Octane.ApiNode* n, uint index, Octane.ApiItem* source, bool evaluate) { return Ptr<Octane.ApiItem>(N(n).Own(Px(n, index), Scene.Of<Item>(source).Copy())); }
+        internal static Octane.ApiNodeGraph* apiNodeCreateInternal(Octane.ApiNode* n, Octane.PinId id, Octane.NodeGraphType type, bool evaluate) { return Ptr<Octane.ApiNodeGraph>(N(n).Own(P(n, id), new Graph((int)type, null))); }
+        internal static Octane.ApiNode* apiNodeCreateInternal(Octane.ApiNode* n, Octane.PinId id, Octane.NodeType type, bool configurePins, bool evaluate) { return Ptr<Octane.ApiNode>(N(n).Own(P(n, id), Scene.CreateNode((int)type, null, configurePins))); }
+        internal static Octane.ApiNodeGraph* apiNodeCreateInternalIx(Octane.ApiNode* n, uint index, Octane.NodeGraphType type, bool evaluate) { return Ptr<Octane.ApiNodeGraph>(N(n).Own(Px(n, index), new Graph((int)type, null))); }
+        internal static Octane.ApiNode* apiNodeCreateInternalIx(Octane.ApiNode* n, uint index, Octane.NodeType type, bool configurePins, bool evaluate) { return Ptr<Octane.ApiNode>(N(n).Own(Px(n, index), Scene.CreateNode((int)type, null, configurePins))); }
+        internal static Octane.ApiItem* apiNodeCopyFrom(Octane.ApiNode* n, Octane.PinId id, Octane.ApiItem* source, bool evaluate) { return Ptr<Octane.ApiItem>(N(n).Own(P(n, id), Scene.Of<Item>(source).Copy())); }
+        internal static Octane.ApiItem* apiNodeCopyFromIx(Octane.ApiNode* n, uint index, Octane.ApiItem* source, bool evaluate) { return Ptr<Octane.ApiItem>(N(n).Own(Px(n, index), Scene.Of<Item>(source).Copy())); }
 
         // Pin values are the values of the nodes the pins hold, or the pins' defaults.
         private static byte[] Value(Pin pin, Octane.Node n, int size)
@@ -90,23 +90,23 @@ namespace ManagedOctane
             N(n).SetPinBytes(pin, bytes, evaluate);
         }
 
-        internal static bool azi(Octane.ApiNode* n, Octane.PinId id) { return Read<bool>(n, P(n, id)); }
-        internal static float azh(Octane.ApiNode* n, Octane.PinId id) { return Read<float>(n, P(n, id)); }
-        internal static int aze(Octane.ApiNode* n, Octane.PinId id) { return Read<int>(n, P(n, id)); }
-        internal static sbyte* aza(Octane.ApiNode* n, Octane.PinId id) { return Native.Str(N(n).PinText(P(n, id), (int)AttributeId.A_VALUE)); }
-        internal static bool ayy(Octane.ApiNode* n, uint index) { return Read<bool>(n, Px(n, index)); }
-        internal static float ayx(Octane.ApiNode* n, uint index) { return Read<float>(n, Px(n, index)); }
-        internal static int ayu(Octane.ApiNode* n, uint index) { return Read<int>(n, Px(n, index)); }
-        internal static sbyte* ayq(Octane.ApiNode* n, uint index) { return Native.Str(N(n).PinText(Px(n, index), (int)AttributeId.A_VALUE)); }
-        internal static k ays(Octane.ApiNode* n, uint index) { return Read<k>(n, Px(n, index)); }
-        internal static l ayv(Octane.ApiNode* n, uint index) { return Read<l>(n, Px(n, index)); }
-        internal static sbyte* ayt(Octane.ApiNode* n, uint index) { return Native.Str(N(n).PinText(Px(n, index), (int)AttributeId.A_PACKAGE)); }
+        internal static bool apiNodeGetPinBool(Octane.ApiNode* n, Octane.PinId id) { return Read<bool>(n, P(n, id)); }
+        internal static float apiNodeGetPinFloat(Octane.ApiNode* n, Octane.PinId id) { return Read<float>(n, P(n, id)); }
+        internal static int apiNodeGetPinInt(Octane.ApiNode* n, Octane.PinId id) { return Read<int>(n, P(n, id)); }
+        internal static sbyte* apiNodeGetPinString(Octane.ApiNode* n, Octane.PinId id) { return Native.Str(N(n).PinText(P(n, id), (int)AttributeId.A_VALUE)); }
+        internal static bool apiNodeGetPinBoolIx(Octane.ApiNode* n, uint index) { return Read<bool>(n, Px(n, index)); }
+        internal static float apiNodeGetPinFloatIx(Octane.ApiNode* n, uint index) { return Read<float>(n, Px(n, index)); }
+        internal static int apiNodeGetPinIntIx(Octane.ApiNode* n, uint index) { return Read<int>(n, Px(n, index)); }
+        internal static sbyte* apiNodeGetPinStringIx(Octane.ApiNode* n, uint index) { return Native.Str(N(n).PinText(Px(n, index), (int)AttributeId.A_VALUE)); }
+        internal static k apiNodeGetPinInt3Ix(Octane.ApiNode* n, uint index) { return Read<k>(n, Px(n, index)); }
+        internal static l apiNodeGetPinFloat3Ix(Octane.ApiNode* n, uint index) { return Read<l>(n, Px(n, index)); }
+        internal static sbyte* apiNodeGetPinPackageIx(Octane.ApiNode* n, uint index) { return Native.Str(N(n).PinText(Px(n, index), (int)AttributeId.A_PACKAGE)); }
 
         /// <summary>
         /// The matrix of a transform pin, made from its node's rotation in degrees, scale and
         /// translation.
         /// </summary>
-        internal static void ayr(Octane.ApiNode* n, uint index, float* matrix)
+        internal static void apiNodeGetPinMatrixIx(Octane.ApiNode* n, uint index, float* matrix)
         {
             var node = N(n).ValueNode(Px(n, index), false);
             var result = MatrixF.Identity;
@@ -122,19 +122,19 @@ namespace ManagedOctane
             *(MatrixF*)matrix = result;
         }
 
-        internal static void ayo(Octane.ApiNode* n, Octane.PinId id, k value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
-        internal static void ayo(Octane.ApiNode* n, Octane.PinId id, l value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
-        internal static void ayo(Octane.ApiNode* n, Octane.PinId id, int value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
-        internal static void ayo(Octane.ApiNode* n, Octane.PinId id, float value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
-        internal static void ayo(Octane.ApiNode* n, Octane.PinId id, bool value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
-        internal static void ayn(Octane.ApiNode* n, uint index, k value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
-        internal static void ayn(Octane.ApiNode* n, uint index, l value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
-        internal static void ayn(Octane.ApiNode* n, uint index, int value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
-        internal static void ayn(Octane.ApiNode* n, uint index, float value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
-        internal static void ayn(Octane.ApiNode* n, uint index, bool value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
-        internal static void ayn(Octane.ApiNode* n, uint index, sbyte* value, bool evaluate) { N(n).SetPinText(Px(n, index), (int)AttributeId.A_VALUE, Native.Text(value), evaluate); }
+        internal static void apiNodeSetPinValue(Octane.ApiNode* n, Octane.PinId id, k value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
+        internal static void apiNodeSetPinValue(Octane.ApiNode* n, Octane.PinId id, l value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
+        internal static void apiNodeSetPinValue(Octane.ApiNode* n, Octane.PinId id, int value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
+        internal static void apiNodeSetPinValue(Octane.ApiNode* n, Octane.PinId id, float value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
+        internal static void apiNodeSetPinValue(Octane.ApiNode* n, Octane.PinId id, bool value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
+        internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, k value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
+        internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, l value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
+        internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, int value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
+        internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, float value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
+        internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, bool value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
+        internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, sbyte* value, bool evaluate) { N(n).SetPinText(Px(n, index), (int)AttributeId.A_VALUE, Native.Text(value), evaluate); }
 
-        internal static void ayn(Octane.ApiNode* n, uint index, sbyte* package, sbyte* fileName, bool evaluate)
+        internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, sbyte* package, sbyte* fileName, bool evaluate)
         {
             N(n).SetPinText(Px(n, index), (int)AttributeId.A_PACKAGE, Native.Text(package), evaluate);
             N(n).SetPinText(Px(n, index), (int)AttributeId.A_FILENAME, Native.Text(fileName), evaluate);
@@ -144,7 +144,7 @@ namespace ManagedOctane
         /// Sets a transform pin from a matrix: its translation, the lengths of its axes as the
         /// scale and the XYZ rotation of the normalised axes, in degrees.
         /// </summary>
-        internal static void ayn(Octane.ApiNode* n, uint index, float* matrix, bool evaluate)
+        internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, float* matrix, bool evaluate)
         {
             var node = N(n).ValueNode(Px(n, index), true);
             if (node == null || node.A((int)AttributeId.A_ROTATION) == null)
@@ -164,9 +164,9 @@ namespace ManagedOctane
         }
 
         // There is no node database and no OSL editor in the stand-in.
-        internal static bool aym(Octane.ApiNode* n) { return false; }
-        internal static void ayl(Octane.ApiNode* n, bool force) { }
-        internal static void ayk(bool force) { }
+        internal static bool apiNodeStoreToDb(Octane.ApiNode* n) { return false; }
+        internal static void apiNodeShowOslWindow(Octane.ApiNode* n, bool force) { }
+        internal static void apiNodeCloseOslWindow(bool force) { }
 
         // VDB files
         internal static Octane.VdbInfo* aqs(sbyte* fileName) { return Vdb.Open(Native.Text(fileName)); }
