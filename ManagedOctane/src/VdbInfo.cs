@@ -19,7 +19,7 @@ namespace ManagedOctane
 		{
 			fixed (byte* name = ApiItem.ToUtf8(fileName))
 			{
-				_info = Module1.aqs((sbyte*)name);
+				_info = Module1.vdbInfoCreate((sbyte*)name);
 			}
 		}
 
@@ -29,8 +29,8 @@ namespace ManagedOctane
 			// A null pointer skips both native calls, so nothing is released.
 			if (info != null)
 			{
-				// Module1.aql runs on the pointer before delete frees it.
-				Module1.aql(info);
+				// Module1.vdbInfoRelease runs on the pointer before delete frees it.
+				Module1.vdbInfoRelease(info);
 				Module1.delete(info);
 				_info = null;
 			}
@@ -39,33 +39,33 @@ namespace ManagedOctane
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool Valid()
 		{
-			return Module1.aqr(_info);
+			return Module1.vdbInfoValid(_info);
 		}
 
 		public unsafe uint GridCount()
 		{
-			return Module1.aqq(_info);
+			return Module1.vdbInfoGridCount(_info);
 		}
 
 		public unsafe VdbGridInfo Grid(uint index)
 		{
-			return new VdbGridInfo(Module1.aqp(_info, index));
+			return new VdbGridInfo(Module1.vdbInfoGrid(_info, index));
 		}
 
 		public unsafe VdbGridSampler Sampler(uint index, [MarshalAs(UnmanagedType.U1)] bool ignoreVdbTransform)
 		{
-			return new VdbGridSampler(Module1.aqo(_info, index, ignoreVdbTransform));
+			return new VdbGridSampler(Module1.vdbInfoSampler(_info, index, ignoreVdbTransform));
 		}
 
 		public unsafe VdbGridSampler Sampler(uint index)
 		{
 			// Same as the two-argument overload with ignoreVdbTransform set to true.
-			return new VdbGridSampler(Module1.aqo(_info, index, ignoreVdbTransform: true));
+			return new VdbGridSampler(Module1.vdbInfoSampler(_info, index, ignoreVdbTransform: true));
 		}
 
 		public unsafe void DestroySampler()
 		{
-			Module1.aqn(_info);
+			Module1.vdbInfoDestroySampler(_info);
 		}
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)

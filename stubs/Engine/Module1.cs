@@ -169,13 +169,13 @@ namespace ManagedOctane
         internal static void apiNodeCloseOslWindow(bool force) { }
 
         // VDB files
-        internal static Octane.VdbInfo* aqs(sbyte* fileName) { return Vdb.Open(Native.Text(fileName)); }
-        internal static bool aqr(Octane.VdbInfo* info) { return Vdb.Of(info).Valid; }
-        internal static uint aqq(Octane.VdbInfo* info) { return (uint)Vdb.Of(info).Grids.Count; }
-        internal static Octane.VdbGridInfo* aqp(Octane.VdbInfo* info, uint index) { return Vdb.Of(info).Grid(index); }
-        internal static Octane.VdbGridSampler* aqo(Octane.VdbInfo* info, uint index, bool ignoreVdbTransform) { return Vdb.Of(info).Sampler(index); }
-        internal static void aqn(Octane.VdbInfo* info) { Vdb.Of(info).DestroySampler(); }
-        internal static void aql(Octane.VdbInfo* info) { Vdb.Of(info).DestroySampler(); }
+        internal static Octane.VdbInfo* vdbInfoCreate(sbyte* fileName) { return Vdb.Open(Native.Text(fileName)); }
+        internal static bool vdbInfoValid(Octane.VdbInfo* info) { return Vdb.Of(info).Valid; }
+        internal static uint vdbInfoGridCount(Octane.VdbInfo* info) { return (uint)Vdb.Of(info).Grids.Count; }
+        internal static Octane.VdbGridInfo* vdbInfoGrid(Octane.VdbInfo* info, uint index) { return Vdb.Of(info).Grid(index); }
+        internal static Octane.VdbGridSampler* vdbInfoSampler(Octane.VdbInfo* info, uint index, bool ignoreVdbTransform) { return Vdb.Of(info).Sampler(index); }
+        internal static void vdbInfoDestroySampler(Octane.VdbInfo* info) { Vdb.Of(info).DestroySampler(); }
+        internal static void vdbInfoRelease(Octane.VdbInfo* info) { Vdb.Of(info).DestroySampler(); }
         internal static void delete(Octane.VdbInfo* info) { Vdb.Delete(info); }
 
         // C runtime
