@@ -604,8 +604,7 @@ namespace ManagedOctane
 
 		public unsafe void SetPinValue(PinId id, Int32_3 value)
 		{
-			global::Octane.k k = (global::Octane.k)value;
-			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, k, true);
+			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, (global::Octane.int32_3)value, true);
 		}
 
 		public void SetPinValue(PinId id, Int32_2 value)
@@ -620,8 +619,7 @@ namespace ManagedOctane
 
 		public unsafe void SetPinValue(PinId id, Float_3 value)
 		{
-			global::Octane.l l = value;
-			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, l, true);
+			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, value, true);
 		}
 
 		public void SetPinValue(PinId id, Float_2 value)
@@ -641,8 +639,7 @@ namespace ManagedOctane
 
 		public unsafe void SetPinValue(PinId id, Int32_3 value, bool evaluate)
 		{
-			global::Octane.k k = (global::Octane.k)value;
-			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, k, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, (global::Octane.int32_3)value, evaluate);
 		}
 
 		public unsafe void SetPinValue(PinId id, int value, bool evaluate)
@@ -652,8 +649,7 @@ namespace ManagedOctane
 
 		public unsafe void SetPinValue(PinId id, Float_3 value, bool evaluate)
 		{
-			global::Octane.l l = value;
-			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, l, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, value, evaluate);
 		}
 
 		public unsafe void SetPinValue(PinId id, float value, bool evaluate)
@@ -678,8 +674,7 @@ namespace ManagedOctane
 
 		public unsafe void SetPinValueIx(uint index, Int32_3 value)
 		{
-			global::Octane.k k = (global::Octane.k)value;
-			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, k, true);
+			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, (global::Octane.int32_3)value, true);
 		}
 
 		public void SetPinValueIx(uint index, Int32_2 value)
@@ -694,8 +689,7 @@ namespace ManagedOctane
 
 		public unsafe void SetPinValueIx(uint index, Float_3 value)
 		{
-			global::Octane.l l = value;
-			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, l, true);
+			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, value, true);
 		}
 
 		public void SetPinValueIx(uint index, Float_2 value)
@@ -715,8 +709,7 @@ namespace ManagedOctane
 
 		public unsafe void SetPinValueIx(uint index, Int32_3 value, bool evaluate)
 		{
-			global::Octane.k k = (global::Octane.k)value;
-			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, k, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, (global::Octane.int32_3)value, evaluate);
 		}
 
 		public unsafe void SetPinValueIx(uint index, int value, bool evaluate)
@@ -726,8 +719,7 @@ namespace ManagedOctane
 
 		public unsafe void SetPinValueIx(uint index, Float_3 value, bool evaluate)
 		{
-			global::Octane.l l = value;
-			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, l, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, value, evaluate);
 		}
 
 		public unsafe void SetPinValueIx(uint index, float value, bool evaluate)

@@ -98,8 +98,8 @@ namespace ManagedOctane
         internal static float apiNodeGetPinFloatIx(Octane.ApiNode* n, uint index) { return Read<float>(n, Px(n, index)); }
         internal static int apiNodeGetPinIntIx(Octane.ApiNode* n, uint index) { return Read<int>(n, Px(n, index)); }
         internal static sbyte* apiNodeGetPinStringIx(Octane.ApiNode* n, uint index) { return Native.Str(N(n).PinText(Px(n, index), (int)AttributeId.A_VALUE)); }
-        internal static k apiNodeGetPinInt3Ix(Octane.ApiNode* n, uint index) { return Read<k>(n, Px(n, index)); }
-        internal static l apiNodeGetPinFloat3Ix(Octane.ApiNode* n, uint index) { return Read<l>(n, Px(n, index)); }
+        internal static int32_3 apiNodeGetPinInt3Ix(Octane.ApiNode* n, uint index) { return Read<int32_3>(n, Px(n, index)); }
+        internal static float_3 apiNodeGetPinFloat3Ix(Octane.ApiNode* n, uint index) { return Read<float_3>(n, Px(n, index)); }
         internal static sbyte* apiNodeGetPinPackageIx(Octane.ApiNode* n, uint index) { return Native.Str(N(n).PinText(Px(n, index), (int)AttributeId.A_PACKAGE)); }
 
         /// <summary>
@@ -122,13 +122,13 @@ namespace ManagedOctane
             *(MatrixF*)matrix = result;
         }
 
-        internal static void apiNodeSetPinValue(Octane.ApiNode* n, Octane.PinId id, k value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
-        internal static void apiNodeSetPinValue(Octane.ApiNode* n, Octane.PinId id, l value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
+        internal static void apiNodeSetPinValue(Octane.ApiNode* n, Octane.PinId id, int32_3 value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
+        internal static void apiNodeSetPinValue(Octane.ApiNode* n, Octane.PinId id, float_3 value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
         internal static void apiNodeSetPinValue(Octane.ApiNode* n, Octane.PinId id, int value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
         internal static void apiNodeSetPinValue(Octane.ApiNode* n, Octane.PinId id, float value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
         internal static void apiNodeSetPinValue(Octane.ApiNode* n, Octane.PinId id, bool value, bool evaluate) { Write(n, P(n, id), value, evaluate); }
-        internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, k value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
-        internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, l value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
+        internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, int32_3 value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
+        internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, float_3 value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
         internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, int value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
         internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, float value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }
         internal static void apiNodeSetPinValueIx(Octane.ApiNode* n, uint index, bool value, bool evaluate) { Write(n, Px(n, index), value, evaluate); }

@@ -111,16 +111,16 @@ namespace Octane
     /// <summary>
     /// Integer vector of three components.
     /// </summary>
-    public struct k
+    public struct int32_3
     {
         internal int x, y, z;
 
-        public static explicit operator k(ManagedOctane.Int32_3 v)
+        public static explicit operator int32_3(ManagedOctane.Int32_3 v)
         {
-            return new k { x = v.X, y = v.Y, z = v.Z };
+            return new int32_3 { x = v.X, y = v.Y, z = v.Z };
         }
 
-        public static implicit operator ManagedOctane.Int32_3(k v)
+        public static implicit operator ManagedOctane.Int32_3(int32_3 v)
         {
             return new ManagedOctane.Int32_3(v.x, v.y, v.z);
         }
@@ -129,16 +129,16 @@ namespace Octane
     /// <summary>
     /// Float vector of three components.
     /// </summary>
-    public struct l
+    public struct float_3
     {
         internal float x, y, z;
 
-        public static implicit operator l(ManagedOctane.Float_3 v)
+        public static implicit operator float_3(ManagedOctane.Float_3 v)
         {
-            return new l { x = v.X, y = v.Y, z = v.Z };
+            return new float_3 { x = v.X, y = v.Y, z = v.Z };
         }
 
-        public static implicit operator ManagedOctane.Float_3(l v)
+        public static implicit operator ManagedOctane.Float_3(float_3 v)
         {
             return new ManagedOctane.Float_3(v.x, v.y, v.z);
         }
