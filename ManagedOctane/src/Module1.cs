@@ -7,7 +7,7 @@ using System.Threading;
 
 namespace ManagedOctane;
 
-internal static class e
+internal static class ModuleStartup
 {
     internal class ThisModule
     {
@@ -16,25 +16,25 @@ internal static class e
 
 internal partial class Module1
 {
-    internal static unsafe delegate*<void>* aej;
+    internal static unsafe delegate*<void>* __onexitbegin_m;
 
-    internal static unsafe delegate*<void>* aek;
+    internal static unsafe delegate*<void>* __onexitend_m;
 
-    internal static ulong aei;
+    internal static ulong __exit_list_size_m;
 
     private static object _lock;
 
-    internal static object apx()
+    internal static object GetLock()
     {
         return _lock;
     }
 
-    internal static void apv(object value)
+    internal static void SetLock(object value)
     {
         _lock = value;
     }
 
-    internal static void apy()
+    internal static void ClearLock()
     {
         _lock = null;
     }
@@ -58,7 +58,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsLockInitialized()
     {
-        return apx() != null;
+        return GetLock() != null;
     }
 
     [DebuggerStepThrough]
@@ -67,7 +67,7 @@ internal partial class Module1
     {
         if (!IsLockInitialized())
         {
-            apv(new object());
+            SetLock(new object());
             lockRefCount = 0;
         }
         lockRefCount++;
@@ -80,7 +80,7 @@ internal partial class Module1
         lockRefCount--;
         if (lockRefCount == 0)
         {
-            apy();
+            ClearLock();
         }
     }
 
@@ -88,14 +88,14 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static void EnterLock()
     {
-        Monitor.Enter(apx());
+        Monitor.Enter(GetLock());
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static void ExitLock()
     {
-        Monitor.Exit(apx());
+        Monitor.Exit(GetLock());
     }
 
     [SecurityCritical]
@@ -146,14 +146,13 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
-        if (AllocGlobalLock() == flag)
+        if (AllocGlobalLock())
         {
             IntPtr intPtr = Marshal.AllocHGlobal(256);
-            aej = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
-            aek = aej;
-            aei = 32uL;
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32uL;
             result = 1;
         }
         return result;
@@ -163,8 +162,7 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool flag = true;
-        if (AllocGlobalLock() == flag)
+        if (AllocGlobalLock())
         {
             IntPtr intPtr = Marshal.AllocHGlobal(256);
             __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
@@ -177,7 +175,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        return typeof(e.ThisModule).Module.ModuleHandle;
+        return typeof(ModuleStartup.ThisModule).Module.ModuleHandle;
     }
 
     [DebuggerStepThrough]
