@@ -165,7 +165,7 @@ namespace Octane
                     text.Append(' ', depth * 2 + 2).Append(Types.AttrName(attr.Def.Id)).Append(" = ")
                         .Append(Types.Size(attr.Def.Type) == 0 ? string.Join(", ", attr.Strings(item.Time)) : BitConverter.ToString(attr.Data)).Append('\n');
                 }
-                foreach (var child in item.Children.Where(c => c is Graph || ((Item)c).PinOwner == null))
+                foreach (var child in item.Children.Where(c => c is Graph || c.PinOwner == null))
                     write(child, "", depth + 1);
                 if (node != null)
                 {

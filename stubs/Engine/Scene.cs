@@ -228,7 +228,7 @@ namespace Octane
 
         internal override IEnumerable<Item> Children
         {
-            get { return Pins.Where(p => p.Owned && p.Input != null).Select(p => (Item)p.Input); }
+            get { return Pins.Where(p => p.Owned && p.Input != null).Select(p => p.Input); }
         }
 
         /// <summary>
