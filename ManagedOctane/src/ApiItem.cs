@@ -401,20 +401,16 @@ namespace ManagedOctane {
         public void Get(string name, ref Int32[] arr) { arr = GetIntArray(name); }
         public void Get(string name, ref bool[] arr) { arr = GetBoolArray(name); }
         public void Get(string name, ref string value) { value = GetString(name); }
-        /// <summary>
-        /// The struct forms read into a local and then assign it, with the same effect as assigning
-        /// the getter's result directly.
-        /// </summary>
-        public void Get(string name, ref MatrixF value) { var retval = GetMatrix(name); value = retval; }
-        public void Get(string name, ref Float_4 value) { var retval = GetFloat4(name); value = retval; }
-        public void Get(string name, ref Float_3 value) { var retval = GetFloat3(name); value = retval; }
-        public void Get(string name, ref Float_2 value) { var retval = GetFloat2(name); value = retval; }
+        public void Get(string name, ref MatrixF value) { value = GetMatrix(name); }
+        public void Get(string name, ref Float_4 value) { value = GetFloat4(name); }
+        public void Get(string name, ref Float_3 value) { value = GetFloat3(name); }
+        public void Get(string name, ref Float_2 value) { value = GetFloat2(name); }
         public void Get(string name, ref float value) { value = GetFloat(name); }
-        public void Get(string name, ref Int64_2 value) { var retval = GetLong2(name); value = retval; }
+        public void Get(string name, ref Int64_2 value) { value = GetLong2(name); }
         public void Get(string name, ref Int64 value) { value = GetLong(name); }
-        public void Get(string name, ref Int32_4 value) { var retval = GetInt4(name); value = retval; }
-        public void Get(string name, ref Int32_3 value) { var retval = GetInt3(name); value = retval; }
-        public void Get(string name, ref Int32_2 value) { var retval = GetInt2(name); value = retval; }
+        public void Get(string name, ref Int32_4 value) { value = GetInt4(name); }
+        public void Get(string name, ref Int32_3 value) { value = GetInt3(name); }
+        public void Get(string name, ref Int32_2 value) { value = GetInt2(name); }
         public void Get(string name, ref Int32 value) { value = GetInt(name); }
         public void Get(string name, ref bool value) { value = GetBool(name); }
         /// <summary>
@@ -436,15 +432,15 @@ namespace ManagedOctane {
         public void Get(AttributeId id, ref Int32[] arr) { arr = GetIntArray(id); }
         public void Get(AttributeId id, ref bool[] arr) { arr = GetBoolArray(id); }
         public unsafe void Get(AttributeId id, ref string value) { value = PtrToStringUtf8(_item->getString((Octane.AttributeId)id)); }
-        public void Get(AttributeId id, ref Float_4 value) { var retval = GetFloat4(id); value = retval; }
-        public void Get(AttributeId id, ref Float_3 value) { var retval = GetFloat3(id); value = retval; }
-        public void Get(AttributeId id, ref Float_2 value) { var retval = GetFloat2(id); value = retval; }
+        public void Get(AttributeId id, ref Float_4 value) { value = GetFloat4(id); }
+        public void Get(AttributeId id, ref Float_3 value) { value = GetFloat3(id); }
+        public void Get(AttributeId id, ref Float_2 value) { value = GetFloat2(id); }
         public unsafe void Get(AttributeId id, ref float value) { value = _item->getFloat((Octane.AttributeId)id); }
-        public void Get(AttributeId id, ref Int64_2 value) { var retval = GetLong2(id); value = retval; }
+        public void Get(AttributeId id, ref Int64_2 value) { value = GetLong2(id); }
         public unsafe void Get(AttributeId id, ref Int64 value) { value = _item->getLong((Octane.AttributeId)id); }
-        public void Get(AttributeId id, ref Int32_4 value) { var retval = GetInt4(id); value = retval; }
-        public void Get(AttributeId id, ref Int32_3 value) { var retval = GetInt3(id); value = retval; }
-        public void Get(AttributeId id, ref Int32_2 value) { var retval = GetInt2(id); value = retval; }
+        public void Get(AttributeId id, ref Int32_4 value) { value = GetInt4(id); }
+        public void Get(AttributeId id, ref Int32_3 value) { value = GetInt3(id); }
+        public void Get(AttributeId id, ref Int32_2 value) { value = GetInt2(id); }
         public unsafe void Get(AttributeId id, ref Int32 value) { value = _item->getInt((Octane.AttributeId)id); }
         public unsafe void Get(AttributeId id, ref bool value) { value = _item->getBool((Octane.AttributeId)id); }
 
@@ -467,15 +463,15 @@ namespace ManagedOctane {
         public void GetIx(uint index, ref Int32[] arr) { arr = GetIntArrayIx(index); }
         public void GetIx(uint index, ref bool[] arr) { arr = GetBoolArrayIx(index); }
         public unsafe void GetIx(uint index, ref string value) { value = PtrToStringUtf8(_item->getStringIx(index)); }
-        public void GetIx(uint index, ref Float_4 value) { var retval = GetFloat4Ix(index); value = retval; }
-        public void GetIx(uint index, ref Float_3 value) { var retval = GetFloat3Ix(index); value = retval; }
-        public void GetIx(uint index, ref Float_2 value) { var retval = GetFloat2Ix(index); value = retval; }
+        public void GetIx(uint index, ref Float_4 value) { value = GetFloat4Ix(index); }
+        public void GetIx(uint index, ref Float_3 value) { value = GetFloat3Ix(index); }
+        public void GetIx(uint index, ref Float_2 value) { value = GetFloat2Ix(index); }
         public unsafe void GetIx(uint index, ref float value) { value = _item->getFloatIx(index); }
-        public void GetIx(uint index, ref Int64_2 value) { var retval = GetLong2Ix(index); value = retval; }
+        public void GetIx(uint index, ref Int64_2 value) { value = GetLong2Ix(index); }
         public unsafe void GetIx(uint index, ref Int64 value) { value = _item->getLongIx(index); }
-        public void GetIx(uint index, ref Int32_4 value) { var retval = GetInt4Ix(index); value = retval; }
-        public void GetIx(uint index, ref Int32_3 value) { var retval = GetInt3Ix(index); value = retval; }
-        public void GetIx(uint index, ref Int32_2 value) { var retval = GetInt2Ix(index); value = retval; }
+        public void GetIx(uint index, ref Int32_4 value) { value = GetInt4Ix(index); }
+        public void GetIx(uint index, ref Int32_3 value) { value = GetInt3Ix(index); }
+        public void GetIx(uint index, ref Int32_2 value) { value = GetInt2Ix(index); }
         public unsafe void GetIx(uint index, ref Int32 value) { value = _item->getIntIx(index); }
         public unsafe void GetIx(uint index, ref bool value) { value = _item->getBoolIx(index); }
         

@@ -403,20 +403,17 @@ namespace ManagedOctane
 
 		public void GetPinValue(string name, ref MatrixF value)
 		{
-			MatrixF value2 = this.GetPinMatrix(name);
-			value = value2;
+			value = this.GetPinMatrix(name);
 		}
 
 		public void GetPinValue(string name, ref Int32_3 value)
 		{
-			Int32_3 value2 = this.GetPinInt3(name);
-			value = value2;
+			value = this.GetPinInt3(name);
 		}
 
 		public void GetPinValue(string name, ref Int32_2 value)
 		{
-			Int32_2 value2 = this.GetPinInt2(name);
-			value = value2;
+			value = this.GetPinInt2(name);
 		}
 
 		public void GetPinValue(string name, ref int value)
@@ -426,14 +423,12 @@ namespace ManagedOctane
 
 		public void GetPinValue(string name, ref Float_3 value)
 		{
-			Float_3 value2 = this.GetPinFloat3(name);
-			value = value2;
+			value = this.GetPinFloat3(name);
 		}
 
 		public void GetPinValue(string name, ref Float_2 value)
 		{
-			Float_2 value2 = this.GetPinFloat2(name);
-			value = value2;
+			value = this.GetPinFloat2(name);
 		}
 
 		public void GetPinValue(string name, ref float value)
@@ -454,14 +449,12 @@ namespace ManagedOctane
 
 		public void GetPinValue(PinId id, ref Int32_3 value)
 		{
-			Int32_3 value2 = this.GetPinInt3(id);
-			value = value2;
+			value = this.GetPinInt3(id);
 		}
 
 		public void GetPinValue(PinId id, ref Int32_2 value)
 		{
-			Int32_2 value2 = this.GetPinInt2(id);
-			value = value2;
+			value = this.GetPinInt2(id);
 		}
 
 		public unsafe void GetPinValue(PinId id, ref int value)
@@ -472,14 +465,12 @@ namespace ManagedOctane
 
 		public void GetPinValue(PinId id, ref Float_3 value)
 		{
-			Float_3 value2 = this.GetPinFloat3(id);
-			value = value2;
+			value = this.GetPinFloat3(id);
 		}
 
 		public void GetPinValue(PinId id, ref Float_2 value)
 		{
-			Float_2 value2 = this.GetPinFloat2(id);
-			value = value2;
+			value = this.GetPinFloat2(id);
 		}
 
 		public unsafe void GetPinValue(PinId id, ref float value)
@@ -502,14 +493,12 @@ namespace ManagedOctane
 
 		public void GetPinValueIx(uint index, ref Int32_3 value)
 		{
-			Int32_3 value2 = this.GetPinInt3Ix(index);
-			value = value2;
+			value = this.GetPinInt3Ix(index);
 		}
 
 		public void GetPinValueIx(uint index, ref Int32_2 value)
 		{
-			Int32_2 value2 = this.GetPinInt2Ix(index);
-			value = value2;
+			value = this.GetPinInt2Ix(index);
 		}
 
 		public unsafe void GetPinValueIx(uint index, ref int value)
@@ -520,14 +509,12 @@ namespace ManagedOctane
 
 		public void GetPinValueIx(uint index, ref Float_3 value)
 		{
-			Float_3 value2 = this.GetPinFloat3Ix(index);
-			value = value2;
+			value = this.GetPinFloat3Ix(index);
 		}
 
 		public void GetPinValueIx(uint index, ref Float_2 value)
 		{
-			Float_2 value2 = this.GetPinFloat2Ix(index);
-			value = value2;
+			value = this.GetPinFloat2Ix(index);
 		}
 
 		public unsafe void GetPinValueIx(uint index, ref float value)
@@ -761,8 +748,7 @@ namespace ManagedOctane
 		{
 			get
 			{
-				System.IntPtr intPtr = new System.IntPtr((void*)base.ItemPointer);
-				return intPtr;
+				return new System.IntPtr((void*)base.ItemPointer);
 			}
 		}
 	}
