@@ -67,8 +67,7 @@ namespace ManagedOctane
             {
                 // The native result is a raw value; the cast below maps it onto ImageChannelType
                 // by number, and C# does not check that the number is a defined member.
-                var RESULT = MarshalOctane.RenderResultStatistics_ChannelType(this._stats);
-                return (ImageChannelType)RESULT;
+                return (ImageChannelType)MarshalOctane.RenderResultStatistics_ChannelType(this._stats);
             }
         }
 
@@ -83,8 +82,7 @@ namespace ManagedOctane
         {
             // The cast keeps the numeric value of the pass id; for example, managed pass 3 becomes
             // native pass 3.
-            var RESULT = MarshalOctane.RenderResultStatistics_SamplesPerPixel(this._stats, (Octane.RenderPassId)renderPassId);
-            return RESULT;
+            return MarshalOctane.RenderResultStatistics_SamplesPerPixel(this._stats, (Octane.RenderPassId)renderPassId);
         }
 
         /// <summary>
@@ -100,8 +98,7 @@ namespace ManagedOctane
         {
             // Uses the same pass-id cast as SamplesPerPixel, so both counters for one pass are
             // read from the same native pass.
-            var RESULT = MarshalOctane.RenderResultStatistics_MaxSamplesPerPixel(this._stats, (Octane.RenderPassId)renderPassId);
-            return RESULT;
+            return MarshalOctane.RenderResultStatistics_MaxSamplesPerPixel(this._stats, (Octane.RenderPassId)renderPassId);
         }
 
         ///<summary>
@@ -116,8 +113,7 @@ namespace ManagedOctane
         public unsafe double SamplesPerSecond(RenderPassId renderPassId)
         {
             // The native rate is returned as is, with no rounding or unit conversion.
-            var RESULT = MarshalOctane.RenderResultStatistics_SamplesPerSecond(this._stats, (Octane.RenderPassId)renderPassId);
-            return RESULT;
+            return MarshalOctane.RenderResultStatistics_SamplesPerSecond(this._stats, (Octane.RenderPassId)renderPassId);
         }
 
         ///<summary>
@@ -133,8 +129,7 @@ namespace ManagedOctane
         {
             // The percentage is passed through unchanged; this wrapper does not clamp it to
             // 0..100.
-            var RESULT = MarshalOctane.RenderResultStatistics_Progress(this._stats, (Octane.RenderPassId)renderPassId);
-            return RESULT;
+            return MarshalOctane.RenderResultStatistics_Progress(this._stats, (Octane.RenderPassId)renderPassId);
         }
 
         ///<summary>
@@ -151,8 +146,7 @@ namespace ManagedOctane
         {
             // Started and Finished are separate native flags read independently, so a pass can
             // report started while not yet finished.
-            var RESULT = MarshalOctane.RenderResultStatistics_Started(this._stats, (Octane.RenderPassId)renderPassId);
-            return RESULT;
+            return MarshalOctane.RenderResultStatistics_Started(this._stats, (Octane.RenderPassId)renderPassId);
         }
 
         ///<summary>
@@ -167,15 +161,12 @@ namespace ManagedOctane
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool Finished(RenderPassId renderPassId)
         {
-            var RESULT = MarshalOctane.RenderResultStatistics_Finished(this._stats, (Octane.RenderPassId)renderPassId);
-            return RESULT;
+            return MarshalOctane.RenderResultStatistics_Finished(this._stats, (Octane.RenderPassId)renderPassId);
         }
 
         private unsafe void FreeInternal()
         {
-            Octane.RenderResultStatistics * TMP_stats;
-            TMP_stats = this._stats;
-            MarshalOctane.Delete(TMP_stats);
+            MarshalOctane.Delete(this._stats);
         }
 
         /// <summary>
