@@ -33,8 +33,7 @@ namespace ManagedOctane
         {
             get
             {
-                MatrixF zero = default(MatrixF);
-                return zero;
+                return default(MatrixF);
             }
         }
         public MatrixF(Float_3 xAxis, Float_3 yAxis, Float_3 zAxis, Float_3 origin)
@@ -325,8 +324,7 @@ namespace ManagedOctane
             Float_3 translation3 = (new Float_3(translation.X, translation.Y, 0.0f));
             scale3 = (new Float_3(scale.X, scale.Y, 1.0f));
             scaleMatrix = MakeScale(scale3);
-            var t = ((MakeRotZ(rotationZ) * scaleMatrix)).Translate(translation3);
-            return t;
+            return (MakeRotZ(rotationZ) * scaleMatrix).Translate(translation3);
         }
         public static MatrixF MakeTransformation(RotationOrder rotationOrder, Float_3 rotation, Float_3 scale, Float_3 translation)
         {
@@ -334,8 +332,7 @@ namespace ManagedOctane
             MatrixF rotationScale;
             Float_3 angles = rotation;
             rotationScale = (MakeRotation(rotationOrder, angles.X, angles.Y, angles.Z) * scaleMatrix);
-            var t = rotationScale.Translate(translation);
-            return t;
+            return rotationScale.Translate(translation);
         }
         public Float_4 this[int index]
         {
@@ -350,8 +347,7 @@ namespace ManagedOctane
                     case (2):
                         return m2;
                 }
-                Float_4 empty = default(Float_4);
-                return empty;
+                return default(Float_4);
             }
             set
             {
@@ -371,8 +367,7 @@ namespace ManagedOctane
         }
         public Float_3 Col(uint colIx)
         {
-            Float_3 result = (new Float_3(m0[(int)(colIx)], m1[(int)(colIx)], m2[(int)(colIx)]));
-            return result;
+            return new Float_3(m0[(int)(colIx)], m1[(int)(colIx)], m2[(int)(colIx)]);
         }
         public void SetCol(uint colIx, Float_3 value)
         {
@@ -456,21 +451,18 @@ namespace ManagedOctane
                 float length2 = Module1.sqrtf(column2.LengthSquared);
                 float mag = (float)((length2 + ((double)length1 + length0)) * 0.3333333432674408);
                 double magSquaredBase = mag;
-                float absDeterminant = (float)Math.Abs(determinant);
+                float absDeterminant = Math.Abs(determinant);
                 float threshold = (float)(magSquaredBase * magSquaredBase * mag * 6.103515625e-05);
                 return absDeterminant <= threshold;
             }
         }
         public void Invert(MatrixF fallbackValue)
         {
-            MatrixF a = Inverse(fallbackValue);
-            this = a;
+            this = Inverse(fallbackValue);
         }
         public void Invert()
         {
-            MatrixF fallback = default(MatrixF);
-            MatrixF a = Inverse(fallback);
-            this = a;
+            this = Inverse(default(MatrixF));
         }
         public MatrixF Inverse(MatrixF fallbackValue)
         {
@@ -501,20 +493,17 @@ namespace ManagedOctane
         }
         public MatrixF Inverse()
         {
-            MatrixF fallback = default(MatrixF);
-            return Inverse(fallback);
+            return Inverse(default(MatrixF));
         }
         public static MatrixF operator +(MatrixF a, MatrixF b)
         {
             Float_4 row0;
             Float_4 row1;
             Float_4 row2;
-            MatrixF result;
             row2 = (a.m2) + (b.m2);
             row1 = (a.m1) + (b.m1);
             row0 = (a.m0) + (b.m0);
-            result = (new MatrixF(row0, row1, row2));
-            return result;
+            return new MatrixF(row0, row1, row2);
         }
         [SpecialName]
         public MatrixF op_UnaryPlus()
@@ -526,12 +515,10 @@ namespace ManagedOctane
             Float_4 row0;
             Float_4 row1;
             Float_4 row2;
-            MatrixF result;
             row2 = (a.m2) - (b.m2);
             row1 = (a.m1) - (b.m1);
             row0 = (a.m0) - (b.m0);
-            result = (new MatrixF(row0, row1, row2));
-            return result;
+            return new MatrixF(row0, row1, row2);
         }
         [SpecialName]
         public MatrixF op_UnaryNegation()
@@ -539,16 +526,14 @@ namespace ManagedOctane
             Float_4 row2 = m2.op_UnaryNegation();
             Float_4 row1 = m1.op_UnaryNegation();
             Float_4 row0 = m0.op_UnaryNegation();
-            MatrixF result = (new MatrixF(row0, row1, row2));
-            return result;
+            return new MatrixF(row0, row1, row2);
         }
         public static Float_4 operator *(MatrixF a, Float_4 b)
         {
             float z = Float_4.Dot(a.m2, b);
             float y = Float_4.Dot(a.m1, b);
             float x = Float_4.Dot(a.m0, b);
-            Float_4 result = (new Float_4(x, y, z, b[3]));
-            return result;
+            return new Float_4(x, y, z, b[3]);
         }
         public static Float_4 operator *(Float_4 a, MatrixF b)
         {
@@ -556,20 +541,17 @@ namespace ManagedOctane
             Float_4 part2 = a[2] * b.m2;
             Float_4 part1 = a[1] * b.m1;
             Float_4 part0 = a[0] * b.m0;
-            Float_4 result = ((part0 + part1 + part2) + translationPart);
-            return result;
+            return part0 + part1 + part2 + translationPart;
         }
         public static MatrixF operator *(MatrixF a, MatrixF b)
         {
             Float_4 row0;
             Float_4 row1;
             Float_4 row2;
-            MatrixF result;
             row2 = (a.m2) * b;
             row1 = (a.m1) * b;
             row0 = (a.m0) * b;
-            result = (new MatrixF(row0, row1, row2));
-            return result;
+            return new MatrixF(row0, row1, row2);
         }
         public static MatrixF operator *(MatrixF a, float b)
         {
@@ -580,12 +562,10 @@ namespace ManagedOctane
             Float_4 row0;
             Float_4 row1;
             Float_4 row2;
-            MatrixF result;
             row2 = a * (b.m2);
             row1 = a * (b.m1);
             row0 = a * (b.m0);
-            result = (new MatrixF(row0, row1, row2));
-            return result;
+            return new MatrixF(row0, row1, row2);
         }
         public static MatrixF operator /(MatrixF a, float b)
         {
@@ -596,23 +576,20 @@ namespace ManagedOctane
             double sum2 = ((double)b.X * m2.X + (double)b.Y * m2.Y) + (double)b.Z * m2.Z;
             double sum1 = ((double)b.X * m1.X + (double)b.Y * m1.Y) + (double)b.Z * m1.Z;
             double sum0 = ((double)b.X * m0.X + (double)b.Y * m0.Y) + (double)b.Z * m0.Z;
-            Float_3 result = (new Float_3((float)(m0.W + sum0), (float)(m1.W + sum1), (float)(m2.W + sum2)));
-            return result;
+            return new Float_3((float)(m0.W + sum0), (float)(m1.W + sum1), (float)(m2.W + sum2));
         }
         public Float_2 MultiplyP(Float_2 b)
         {
             double sum1 = (double)b.X * m1.X + (double)b.Y * m1.Y;
             double sum0 = (double)b.X * m0.X + (double)b.Y * m0.Y;
-            Float_2 result = (new Float_2((float)(m0.W + sum0), (float)(m1.W + sum1)));
-            return result;
+            return new Float_2((float)(m0.W + sum0), (float)(m1.W + sum1));
         }
         public Float_3 MultiplyV(Float_3 b)
         {
             double sum2 = ((double)b.X * m2.X + (double)b.Y * m2.Y) + (double)b.Z * m2.Z;
             double sum1 = ((double)b.X * m1.X + (double)b.Y * m1.Y) + (double)b.Z * m1.Z;
             double sum0 = ((double)b.X * m0.X + (double)b.Y * m0.Y) + (double)b.Z * m0.Z;
-            Float_3 result = (new Float_3((float)sum0, (float)sum1, (float)sum2));
-            return result;
+            return new Float_3((float)sum0, (float)sum1, (float)sum2);
         }
         [SpecialName]
         public static MatrixF op_AdditionAssignment(MatrixF a, MatrixF b)
@@ -645,12 +622,10 @@ namespace ManagedOctane
         }
         public static MatrixF Lerp(MatrixF a, MatrixF b, float t)
         {
-            MatrixF result;
             Float_4 interpolatedM2 = (a.m2 + ((b.m2) - (a.m2)) * t);
             Float_4 interpolatedM1 = (a.m1 + ((b.m1) - (a.m1)) * t);
             Float_4 interpolatedM0 = (a.m0 + ((b.m0) - (a.m0)) * t);
-            result = (new MatrixF(interpolatedM0, interpolatedM1, interpolatedM2));
-            return result;
+            return new MatrixF(interpolatedM0, interpolatedM1, interpolatedM2);
         }
         private static bool OrthoNormalize(Float_3 x, Float_3 y, Float_3 z, bool isRightHanded)
         {
