@@ -224,8 +224,7 @@ namespace ManagedOctane
 		/// </summary>
         public static unsafe IntPtr NativeWindowHandle()
         {
-            IntPtr h = new IntPtr(NativeOctaneInterface.apiNodeGraphNativeWindowHandle());
-            return h;
+            return new IntPtr(NativeOctaneInterface.apiNodeGraphNativeWindowHandle());
         }
         
         /// <summary>
@@ -270,7 +269,7 @@ namespace ManagedOctane
         /// <returns>The New Root Graph for the project.</returns>
         public static unsafe ApiRootNodeGraph Create(Version version)
         {
-            return new ApiRootNodeGraph(NativeOctaneInterface.apiRootNodeGraphCreate((uint)Math.Max(version.Revision, 0) + (((uint)Math.Max(version.Build, 0) + (((uint)version.Minor + (uint)((int)version.Major * 100)) * 100)) * 100)));
+            return new ApiRootNodeGraph(NativeOctaneInterface.apiRootNodeGraphCreate((uint)Math.Max(version.Revision, 0) + (((uint)Math.Max(version.Build, 0) + (((uint)version.Minor + (uint)(version.Major * 100)) * 100)) * 100)));
         }
         
         public static unsafe ApiRootNodeGraph Create()
@@ -287,7 +286,7 @@ namespace ManagedOctane
         /// versions create project nodes of the old formats. If version > ApiInfo.OctaneVersion function fails.</param>
         public unsafe void Init(Version version)
         {
-            NativeOctaneInterface.apiRootNodeGraphInit(RootPointer, (uint)Math.Max(version.Revision, 0) + (((uint)Math.Max(version.Build, 0) + (((uint)version.Minor + (uint)((int)version.Major * 100)) * 100)) * 100));
+            NativeOctaneInterface.apiRootNodeGraphInit(RootPointer, (uint)Math.Max(version.Revision, 0) + (((uint)Math.Max(version.Build, 0) + (((uint)version.Minor + (uint)(version.Major * 100)) * 100)) * 100));
         }
         
         /// <summary>
