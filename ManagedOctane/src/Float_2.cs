@@ -204,8 +204,8 @@ namespace ManagedOctane
         public Float_2 Clamp(Single min, Single max)
         {
             Float_2 result;
-            result._X = this._X < (double) min ? min : (this._X > (double) max ? max : this._X);
-            result._Y = this._Y < (double) min ? min : (this._Y > (double) max ? max : this._Y);
+            result._X = this._X < min ? min : (this._X > max ? max : this._X);
+            result._Y = this._Y < min ? min : (this._Y > max ? max : this._Y);
             return result;
         }
 
@@ -251,14 +251,14 @@ namespace ManagedOctane
         {
             Single x = _X;
             Single y = _Y;
-            return x < (double) y ? x : y;
+            return x < y ? x : y;
         }
 
         public Single ReduceMax()
         {
             Single x = _X;
             Single y = _Y;
-            return x > (double) y ? x : y;
+            return x > y ? x : y;
         }
 
         public static Single Dot(Float_2 a, Float_2 b)
