@@ -32,7 +32,7 @@ namespace ManagedOctane
 		{
 			get
 			{
-				return new ApiNodeInfo(ManagedOctane.Module1.apiNodeInfo(NodePointer));
+				return new ApiNodeInfo(ManagedOctane.Module1.apiNodeInfo((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer))));
 			}
 		}
 
@@ -40,20 +40,20 @@ namespace ManagedOctane
 		{
 			get
 			{
-				return (NodeType)ManagedOctane.Module1.apiNodeType(NodePointer);
+				return (NodeType)ManagedOctane.Module1.apiNodeType((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)));
 			}
 		}
 
 		public unsafe void ConfigureEmptyPins()
 		{
-			ManagedOctane.Module1.apiNodeConfigureEmptyPins(NodePointer);
+			ManagedOctane.Module1.apiNodeConfigureEmptyPins((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)));
 		}
 
 		public unsafe uint PinCount
 		{
 			get
 			{
-				return ManagedOctane.Module1.apiNodePinCount(NodePointer);
+				return ManagedOctane.Module1.apiNodePinCount((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)));
 			}
 		}
 
@@ -61,7 +61,7 @@ namespace ManagedOctane
 		{
 			get
 			{
-				return ManagedOctane.Module1.apiNodeStaticPinCount(NodePointer);
+				return ManagedOctane.Module1.apiNodeStaticPinCount((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)));
 			}
 		}
 
@@ -69,79 +69,79 @@ namespace ManagedOctane
 		{
 			get
 			{
-				return ManagedOctane.Module1.apiNodeDynPinCount(NodePointer);
+				return ManagedOctane.Module1.apiNodeDynPinCount((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)));
 			}
 		}
 
 		public unsafe bool HasPin(PinId pinId)
 		{
-			return ManagedOctane.Module1.apiNodeHasPin(NodePointer, (global::Octane.PinId)pinId);
+			return ManagedOctane.Module1.apiNodeHasPin((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId);
 		}
 
 		public unsafe bool HasPinIx(uint index)
 		{
-			return ManagedOctane.Module1.apiNodeHasPinIx(NodePointer, index);
+			return ManagedOctane.Module1.apiNodeHasPinIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index);
 		}
 
 		public unsafe PinId PinIdIx(uint index)
 		{
-			return (PinId)ManagedOctane.Module1.apiNodePinIdIx(NodePointer, index);
+			return (PinId)ManagedOctane.Module1.apiNodePinIdIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index);
 		}
 
 		public unsafe string PinName(PinId id)
 		{
-			return ManagedOctane.Module1.utf8ToString(ManagedOctane.Module1.apiNodePinName(NodePointer, (global::Octane.PinId)id));
+			return ManagedOctane.Module1.utf8ToString(ManagedOctane.Module1.apiNodePinName((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id));
 		}
 
 		public unsafe string PinNameIx(uint index)
 		{
-			return ManagedOctane.Module1.utf8ToString(ManagedOctane.Module1.apiNodePinNameIx(NodePointer, index));
+			return ManagedOctane.Module1.utf8ToString(ManagedOctane.Module1.apiNodePinNameIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index));
 		}
 
 		public unsafe string PinLabel(PinId id)
 		{
-			return ManagedOctane.Module1.utf8ToString(ManagedOctane.Module1.apiNodePinLabel(NodePointer, (global::Octane.PinId)id));
+			return ManagedOctane.Module1.utf8ToString(ManagedOctane.Module1.apiNodePinLabel((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id));
 		}
 
 		public unsafe string PinLabelIx(uint index)
 		{
-			return ManagedOctane.Module1.utf8ToString(ManagedOctane.Module1.apiNodePinLabelIx(NodePointer, index));
+			return ManagedOctane.Module1.utf8ToString(ManagedOctane.Module1.apiNodePinLabelIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index));
 		}
 
 		public unsafe NodePinType PinType(PinId id)
 		{
-			return (NodePinType)ManagedOctane.Module1.apiNodePinType(NodePointer, (global::Octane.PinId)id);
+			return (NodePinType)ManagedOctane.Module1.apiNodePinType((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id);
 		}
 
 		public unsafe NodePinType PinTypeIx(uint index)
 		{
-			return (NodePinType)ManagedOctane.Module1.apiNodePinTypeIx(NodePointer, index);
+			return (NodePinType)ManagedOctane.Module1.apiNodePinTypeIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index);
 		}
 
 		public unsafe ApiNodePinInfo PinInfo(PinId id)
 		{
-			return new ApiNodePinInfo(ManagedOctane.Module1.apiNodePinInfo(NodePointer, (global::Octane.PinId)id));
+			return new ApiNodePinInfo(ManagedOctane.Module1.apiNodePinInfo((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id));
 		}
 
 		public unsafe ApiNodePinInfo PinInfoIx(uint index)
 		{
-			return new ApiNodePinInfo(ManagedOctane.Module1.apiNodePinInfoIx(NodePointer, index));
+			return new ApiNodePinInfo(ManagedOctane.Module1.apiNodePinInfoIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index));
 		}
 
 		public unsafe bool PinsAreDirty()
 		{
-			return ManagedOctane.Module1.apiNodePinsAreDirty(NodePointer);
+			return ManagedOctane.Module1.apiNodePinsAreDirty((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)));
 		}
 
 		public unsafe bool IsDirtyPin(PinId pinId)
 		{
-			return ManagedOctane.Module1.apiNodeIsDirtyPin(NodePointer, (global::Octane.PinId)pinId);
+			return ManagedOctane.Module1.apiNodeIsDirtyPin((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId);
 		}
 
 		public unsafe bool IsDirtyPinIx(uint pinIx)
 		{
 			bool result;
-			bool flag = ManagedOctane.Module1.apiNodeIsDirtyPinIx(NodePointer, pinIx);
+			bool flag = ManagedOctane.Module1.apiNodeIsDirtyPinIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIx);
 			result = flag;
 			return result;
 		}
@@ -149,66 +149,66 @@ namespace ManagedOctane
 		public unsafe bool CanConnectTo(PinId pinId, ApiNode sourceNode)
 		{
 			global::Octane.ApiNode* ptr = (global::Octane.ApiNode*)((System.IntPtr)sourceNode.ItemPointer);
-			return ManagedOctane.Module1.apiNodeCanConnectTo(NodePointer, (global::Octane.PinId)pinId, ptr, false);
+			return ManagedOctane.Module1.apiNodeCanConnectTo((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId, ptr, false);
 		}
 
 		public unsafe bool CanConnectTo(PinId pinId, ApiNode sourceNode, bool doCycleCheck)
 		{
 			global::Octane.ApiNode* ptr = (global::Octane.ApiNode*)((System.IntPtr)sourceNode.ItemPointer);
-			return ManagedOctane.Module1.apiNodeCanConnectTo(NodePointer, (global::Octane.PinId)pinId, ptr, doCycleCheck);
+			return ManagedOctane.Module1.apiNodeCanConnectTo((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId, ptr, doCycleCheck);
 		}
 
 		public unsafe bool CanConnectToIx(uint pinIx, ApiNode sourceNode)
 		{
 			global::Octane.ApiNode* ptr = (global::Octane.ApiNode*)((System.IntPtr)sourceNode.ItemPointer);
-			return ManagedOctane.Module1.apiNodeCanConnectToIx(NodePointer, pinIx, ptr, false);
+			return ManagedOctane.Module1.apiNodeCanConnectToIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIx, ptr, false);
 		}
 
 		public unsafe bool CanConnectToIx(uint pinIx, ApiNode sourceNode, bool doCycleCheck)
 		{
 			global::Octane.ApiNode* ptr = (global::Octane.ApiNode*)((System.IntPtr)sourceNode.ItemPointer);
-			return ManagedOctane.Module1.apiNodeCanConnectToIx(NodePointer, pinIx, ptr, doCycleCheck);
+			return ManagedOctane.Module1.apiNodeCanConnectToIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIx, ptr, doCycleCheck);
 		}
 
 		public unsafe void ConnectTo(PinId pinId, ApiNode sourceNode)
 		{
 			global::Octane.ApiNode* ptr = (global::Octane.ApiNode*)((System.IntPtr)sourceNode.ItemPointer);
-			ManagedOctane.Module1.apiNodeConnectTo(NodePointer, (global::Octane.PinId)pinId, ptr, true, false);
+			ManagedOctane.Module1.apiNodeConnectTo((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId, ptr, true, false);
 		}
 
 		public unsafe void ConnectTo(PinId pinId, ApiNode sourceNode, bool evaluate)
 		{
 			global::Octane.ApiNode* ptr = (global::Octane.ApiNode*)((System.IntPtr)sourceNode.ItemPointer);
-			ManagedOctane.Module1.apiNodeConnectTo(NodePointer, (global::Octane.PinId)pinId, ptr, evaluate, false);
+			ManagedOctane.Module1.apiNodeConnectTo((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId, ptr, evaluate, false);
 		}
 
 		public unsafe void ConnectTo(PinId pinId, ApiNode sourceNode, bool evaluate, bool doCycleCheck)
 		{
 			global::Octane.ApiNode* ptr = (global::Octane.ApiNode*)((System.IntPtr)sourceNode.ItemPointer);
-			ManagedOctane.Module1.apiNodeConnectTo(NodePointer, (global::Octane.PinId)pinId, ptr, evaluate, doCycleCheck);
+			ManagedOctane.Module1.apiNodeConnectTo((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId, ptr, evaluate, doCycleCheck);
 		}
 
 		public unsafe void ConnectToIx(uint pinIdx, ApiNode sourceNode)
 		{
 			global::Octane.ApiNode* ptr = (global::Octane.ApiNode*)((System.IntPtr)sourceNode.ItemPointer);
-			ManagedOctane.Module1.apiNodeConnectToIx(NodePointer, pinIdx, ptr, true, false);
+			ManagedOctane.Module1.apiNodeConnectToIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIdx, ptr, true, false);
 		}
 
 		public unsafe void ConnectToIx(uint pinIdx, ApiNode sourceNode, bool evaluate)
 		{
 			global::Octane.ApiNode* ptr = (global::Octane.ApiNode*)((System.IntPtr)sourceNode.ItemPointer);
-			ManagedOctane.Module1.apiNodeConnectToIx(NodePointer, pinIdx, ptr, evaluate, false);
+			ManagedOctane.Module1.apiNodeConnectToIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIdx, ptr, evaluate, false);
 		}
 
 		public unsafe void ConnectToIx(uint pinIdx, ApiNode sourceNode, bool evaluate, bool doCycleCheck)
 		{
 			global::Octane.ApiNode* ptr = (global::Octane.ApiNode*)((System.IntPtr)sourceNode.ItemPointer);
-			ManagedOctane.Module1.apiNodeConnectToIx(NodePointer, pinIdx, ptr, evaluate, doCycleCheck);
+			ManagedOctane.Module1.apiNodeConnectToIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIdx, ptr, evaluate, doCycleCheck);
 		}
 
 		public unsafe ApiNode ConnectedNode(PinId pinId)
 		{
-			global::Octane.ApiNode* ptr = ManagedOctane.Module1.apiNodeConnectedNode(NodePointer, (global::Octane.PinId)pinId);
+			global::Octane.ApiNode* ptr = ManagedOctane.Module1.apiNodeConnectedNode((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId);
 			ApiNode result;
 			if (ptr == null)
 			{
@@ -223,7 +223,7 @@ namespace ManagedOctane
 
 		public unsafe ApiNode ConnectedNodeIx(uint pinIx)
 		{
-			global::Octane.ApiNode* ptr = ManagedOctane.Module1.apiNodeConnectedNodeIx(NodePointer, pinIx);
+			global::Octane.ApiNode* ptr = ManagedOctane.Module1.apiNodeConnectedNodeIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIx);
 			ApiNode result;
 			if (ptr == null)
 			{
@@ -238,7 +238,7 @@ namespace ManagedOctane
 
 		public unsafe ApiNode InputNode(PinId pinId)
 		{
-			global::Octane.ApiNode* ptr = ManagedOctane.Module1.apiNodeInputNode(NodePointer, (global::Octane.PinId)pinId);
+			global::Octane.ApiNode* ptr = ManagedOctane.Module1.apiNodeInputNode((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId);
 			ApiNode result;
 			if (ptr == null)
 			{
@@ -253,7 +253,7 @@ namespace ManagedOctane
 
 		public unsafe ApiNode InputNodeIx(uint index)
 		{
-			global::Octane.ApiNode* ptr = ManagedOctane.Module1.apiNodeInputNodeIx(NodePointer, index);
+			global::Octane.ApiNode* ptr = ManagedOctane.Module1.apiNodeInputNodeIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index);
 			ApiNode result;
 			if (ptr == null)
 			{
@@ -268,127 +268,127 @@ namespace ManagedOctane
 
 		public unsafe ApiNodePinInfo BuildLinkerNodePinInfo()
 		{
-			return new ApiNodePinInfo(ManagedOctane.Module1.apiNodeBuildLinkerNodePinInfo(NodePointer));
+			return new ApiNodePinInfo(ManagedOctane.Module1.apiNodeBuildLinkerNodePinInfo((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer))));
 		}
 
 		public unsafe ApiItem OwnedItem(PinId pinId)
 		{
-			return ApiItem.Create(ManagedOctane.Module1.apiNodeOwnedItem(NodePointer, (global::Octane.PinId)pinId));
+			return ApiItem.Create(ManagedOctane.Module1.apiNodeOwnedItem((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId));
 		}
 
 		public unsafe ApiItem OwnedItemIx(uint pinIx)
 		{
-			return ApiItem.Create(ManagedOctane.Module1.apiNodeOwnedItemIx(NodePointer, pinIx));
+			return ApiItem.Create(ManagedOctane.Module1.apiNodeOwnedItemIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIx));
 		}
 
 		public unsafe ApiNodeGraph CreateInternal(PinId pinId, NodeGraphType type)
 		{
-			return new ApiNodeGraph(ManagedOctane.Module1.apiNodeCreateInternal(NodePointer, (global::Octane.PinId)pinId, (global::Octane.NodeGraphType)type, true));
+			return new ApiNodeGraph(ManagedOctane.Module1.apiNodeCreateInternal((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId, (global::Octane.NodeGraphType)type, true));
 		}
 
 		public unsafe ApiNodeGraph CreateInternal(PinId pinId, NodeGraphType type, bool evaluate)
 		{
-			return new ApiNodeGraph(ManagedOctane.Module1.apiNodeCreateInternal(NodePointer, (global::Octane.PinId)pinId, (global::Octane.NodeGraphType)type, evaluate));
+			return new ApiNodeGraph(ManagedOctane.Module1.apiNodeCreateInternal((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId, (global::Octane.NodeGraphType)type, evaluate));
 		}
 
 		public unsafe ApiNode CreateInternal(PinId pinId, NodeType type)
 		{
-			return new ApiNode(ManagedOctane.Module1.apiNodeCreateInternal(NodePointer, (global::Octane.PinId)pinId, (global::Octane.NodeType)type, true, true));
+			return new ApiNode(ManagedOctane.Module1.apiNodeCreateInternal((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId, (global::Octane.NodeType)type, true, true));
 		}
 
 		public unsafe ApiNode CreateInternal(PinId pinId, NodeType type, bool configurePins)
 		{
-			return new ApiNode(ManagedOctane.Module1.apiNodeCreateInternal(NodePointer, (global::Octane.PinId)pinId, (global::Octane.NodeType)type, configurePins, true));
+			return new ApiNode(ManagedOctane.Module1.apiNodeCreateInternal((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId, (global::Octane.NodeType)type, configurePins, true));
 		}
 
 		public unsafe ApiNode CreateInternal(PinId pinId, NodeType type, bool configurePins, bool evaluate)
 		{
-			return new ApiNode(ManagedOctane.Module1.apiNodeCreateInternal(NodePointer, (global::Octane.PinId)pinId, (global::Octane.NodeType)type, configurePins, evaluate));
+			return new ApiNode(ManagedOctane.Module1.apiNodeCreateInternal((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId, (global::Octane.NodeType)type, configurePins, evaluate));
 		}
 
 		public unsafe ApiNodeGraph CreateInternalIx(uint pinIx, NodeGraphType type)
 		{
-			return new ApiNodeGraph(ManagedOctane.Module1.apiNodeCreateInternalIx(NodePointer, pinIx, (global::Octane.NodeGraphType)type, true));
+			return new ApiNodeGraph(ManagedOctane.Module1.apiNodeCreateInternalIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIx, (global::Octane.NodeGraphType)type, true));
 		}
 
 		public unsafe ApiNodeGraph CreateInternalIx(uint pinIx, NodeGraphType type, bool evaluate)
 		{
-			return new ApiNodeGraph(ManagedOctane.Module1.apiNodeCreateInternalIx(NodePointer, pinIx, (global::Octane.NodeGraphType)type, evaluate));
+			return new ApiNodeGraph(ManagedOctane.Module1.apiNodeCreateInternalIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIx, (global::Octane.NodeGraphType)type, evaluate));
 		}
 
 		public unsafe ApiNode CreateInternalIx(uint pinIx, NodeType type)
 		{
-			return new ApiNode(ManagedOctane.Module1.apiNodeCreateInternalIx(NodePointer, pinIx, (global::Octane.NodeType)type, true, true));
+			return new ApiNode(ManagedOctane.Module1.apiNodeCreateInternalIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIx, (global::Octane.NodeType)type, true, true));
 		}
 
 		public unsafe ApiNode CreateInternalIx(uint pinIx, NodeType type, bool configurePins)
 		{
-			return new ApiNode(ManagedOctane.Module1.apiNodeCreateInternalIx(NodePointer, pinIx, (global::Octane.NodeType)type, configurePins, true));
+			return new ApiNode(ManagedOctane.Module1.apiNodeCreateInternalIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIx, (global::Octane.NodeType)type, configurePins, true));
 		}
 
 		public unsafe ApiNode CreateInternalIx(uint pinIx, NodeType type, bool configurePins, bool evaluate)
 		{
-			return new ApiNode(ManagedOctane.Module1.apiNodeCreateInternalIx(NodePointer, pinIx, (global::Octane.NodeType)type, configurePins, evaluate));
+			return new ApiNode(ManagedOctane.Module1.apiNodeCreateInternalIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIx, (global::Octane.NodeType)type, configurePins, evaluate));
 		}
 
 		public unsafe ApiItem CopyFrom(PinId pinId, ApiItem sourceItem)
 		{
-			return ApiItem.Create(ManagedOctane.Module1.apiNodeCopyFrom(NodePointer, (global::Octane.PinId)pinId, sourceItem.ItemPointer, true));
+			return ApiItem.Create(ManagedOctane.Module1.apiNodeCopyFrom((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId, sourceItem.ItemPointer, true));
 		}
 
 		public unsafe ApiItem CopyFrom(PinId pinId, ApiItem sourceItem, bool evaluate)
 		{
-			return ApiItem.Create(ManagedOctane.Module1.apiNodeCopyFrom(NodePointer, (global::Octane.PinId)pinId, sourceItem.ItemPointer, evaluate));
+			return ApiItem.Create(ManagedOctane.Module1.apiNodeCopyFrom((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)pinId, sourceItem.ItemPointer, evaluate));
 		}
 
 		public unsafe ApiItem CopyFromIx(uint pinIx, ApiItem sourceItem)
 		{
-			return ApiItem.Create(ManagedOctane.Module1.apiNodeCopyFromIx(NodePointer, pinIx, sourceItem.ItemPointer, true));
+			return ApiItem.Create(ManagedOctane.Module1.apiNodeCopyFromIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIx, sourceItem.ItemPointer, true));
 		}
 
 		public unsafe ApiItem CopyFromIx(uint pinIx, ApiItem sourceItem, bool evaluate)
 		{
-			return ApiItem.Create(ManagedOctane.Module1.apiNodeCopyFromIx(NodePointer, pinIx, sourceItem.ItemPointer, evaluate));
+			return ApiItem.Create(ManagedOctane.Module1.apiNodeCopyFromIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), pinIx, sourceItem.ItemPointer, evaluate));
 		}
 
 		public unsafe bool GetPinBool(PinId id)
 		{
-			return ManagedOctane.Module1.apiNodeGetPinBool(NodePointer, (global::Octane.PinId)id);
+			return ManagedOctane.Module1.apiNodeGetPinBool((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id);
 		}
 
 		public unsafe float GetPinFloat(PinId id)
 		{
-			return ManagedOctane.Module1.apiNodeGetPinFloat(NodePointer, (global::Octane.PinId)id);
+			return ManagedOctane.Module1.apiNodeGetPinFloat((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id);
 		}
 
 		public unsafe int GetPinInt(PinId id)
 		{
-			return ManagedOctane.Module1.apiNodeGetPinInt(NodePointer, (global::Octane.PinId)id);
+			return ManagedOctane.Module1.apiNodeGetPinInt((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id);
 		}
 
 		public unsafe string GetPinString(PinId id)
 		{
-			return ManagedOctane.Module1.utf8ToString(ManagedOctane.Module1.apiNodeGetPinString(NodePointer, (global::Octane.PinId)id));
+			return ManagedOctane.Module1.utf8ToString(ManagedOctane.Module1.apiNodeGetPinString((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id));
 		}
 
 		public unsafe bool GetPinBoolIx(uint index)
 		{
-			return ManagedOctane.Module1.apiNodeGetPinBoolIx(NodePointer, index);
+			return ManagedOctane.Module1.apiNodeGetPinBoolIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index);
 		}
 
 		public unsafe float GetPinFloatIx(uint index)
 		{
-			return ManagedOctane.Module1.apiNodeGetPinFloatIx(NodePointer, index);
+			return ManagedOctane.Module1.apiNodeGetPinFloatIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index);
 		}
 
 		public unsafe int GetPinIntIx(uint index)
 		{
-			return ManagedOctane.Module1.apiNodeGetPinIntIx(NodePointer, index);
+			return ManagedOctane.Module1.apiNodeGetPinIntIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index);
 		}
 
 		public unsafe string GetPinStringIx(uint index)
 		{
-			return ManagedOctane.Module1.utf8ToString(ManagedOctane.Module1.apiNodeGetPinStringIx(NodePointer, index));
+			return ManagedOctane.Module1.utf8ToString(ManagedOctane.Module1.apiNodeGetPinStringIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index));
 		}
 
 		public void GetPinValue(string name, ref ApiFilePath value)
@@ -591,7 +591,7 @@ namespace ManagedOctane
 
 		public unsafe void SetPinValue(PinId id, Int32_3 value)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValue(NodePointer, (global::Octane.PinId)id, (global::Octane.int32_3)value, true);
+			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, (global::Octane.int32_3)value, true);
 		}
 
 		public void SetPinValue(PinId id, Int32_2 value)
@@ -601,12 +601,12 @@ namespace ManagedOctane
 
 		public unsafe void SetPinValue(PinId id, int value)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValue(NodePointer, (global::Octane.PinId)id, value, true);
+			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, value, true);
 		}
 
 		public unsafe void SetPinValue(PinId id, Float_3 value)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValue(NodePointer, (global::Octane.PinId)id, value, true);
+			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, value, true);
 		}
 
 		public void SetPinValue(PinId id, Float_2 value)
@@ -616,37 +616,37 @@ namespace ManagedOctane
 
 		public unsafe void SetPinValue(PinId id, float value)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValue(NodePointer, (global::Octane.PinId)id, value, true);
+			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, value, true);
 		}
 
 		public unsafe void SetPinValue(PinId id, bool value)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValue(NodePointer, (global::Octane.PinId)id, value, true);
+			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, value, true);
 		}
 
 		public unsafe void SetPinValue(PinId id, Int32_3 value, bool evaluate)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValue(NodePointer, (global::Octane.PinId)id, (global::Octane.int32_3)value, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, (global::Octane.int32_3)value, evaluate);
 		}
 
 		public unsafe void SetPinValue(PinId id, int value, bool evaluate)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValue(NodePointer, (global::Octane.PinId)id, value, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, value, evaluate);
 		}
 
 		public unsafe void SetPinValue(PinId id, Float_3 value, bool evaluate)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValue(NodePointer, (global::Octane.PinId)id, value, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, value, evaluate);
 		}
 
 		public unsafe void SetPinValue(PinId id, float value, bool evaluate)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValue(NodePointer, (global::Octane.PinId)id, value, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, value, evaluate);
 		}
 
 		public unsafe void SetPinValue(PinId id, bool value, bool evaluate)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValue(NodePointer, (global::Octane.PinId)id, value, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValue((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), (global::Octane.PinId)id, value, evaluate);
 		}
 
 		public void SetPinValueIx(uint index, ApiFilePath value)
@@ -661,7 +661,7 @@ namespace ManagedOctane
 
 		public unsafe void SetPinValueIx(uint index, Int32_3 value)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValueIx(NodePointer, index, (global::Octane.int32_3)value, true);
+			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, (global::Octane.int32_3)value, true);
 		}
 
 		public void SetPinValueIx(uint index, Int32_2 value)
@@ -671,12 +671,12 @@ namespace ManagedOctane
 
 		public unsafe void SetPinValueIx(uint index, int value)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValueIx(NodePointer, index, value, true);
+			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, value, true);
 		}
 
 		public unsafe void SetPinValueIx(uint index, Float_3 value)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValueIx(NodePointer, index, value, true);
+			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, value, true);
 		}
 
 		public void SetPinValueIx(uint index, Float_2 value)
@@ -686,52 +686,52 @@ namespace ManagedOctane
 
 		public unsafe void SetPinValueIx(uint index, float value)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValueIx(NodePointer, index, value, true);
+			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, value, true);
 		}
 
 		public unsafe void SetPinValueIx(uint index, bool value)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValueIx(NodePointer, index, value, true);
+			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, value, true);
 		}
 
 		public unsafe void SetPinValueIx(uint index, Int32_3 value, bool evaluate)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValueIx(NodePointer, index, (global::Octane.int32_3)value, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, (global::Octane.int32_3)value, evaluate);
 		}
 
 		public unsafe void SetPinValueIx(uint index, int value, bool evaluate)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValueIx(NodePointer, index, value, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, value, evaluate);
 		}
 
 		public unsafe void SetPinValueIx(uint index, Float_3 value, bool evaluate)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValueIx(NodePointer, index, value, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, value, evaluate);
 		}
 
 		public unsafe void SetPinValueIx(uint index, float value, bool evaluate)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValueIx(NodePointer, index, value, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, value, evaluate);
 		}
 
 		public unsafe void SetPinValueIx(uint index, bool value, bool evaluate)
 		{
-			ManagedOctane.Module1.apiNodeSetPinValueIx(NodePointer, index, value, evaluate);
+			ManagedOctane.Module1.apiNodeSetPinValueIx((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), index, value, evaluate);
 		}
 
 		public unsafe bool StoreToDb()
 		{
-			return ManagedOctane.Module1.apiNodeStoreToDb(NodePointer);
+			return ManagedOctane.Module1.apiNodeStoreToDb((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)));
 		}
 
 		public unsafe void ShowOslWindow()
 		{
-			ManagedOctane.Module1.apiNodeShowOslWindow(NodePointer, false);
+			ManagedOctane.Module1.apiNodeShowOslWindow((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), false);
 		}
 
 		public unsafe void ShowOslWindow(bool force)
 		{
-			ManagedOctane.Module1.apiNodeShowOslWindow(NodePointer, force);
+			ManagedOctane.Module1.apiNodeShowOslWindow((global::Octane.ApiNode*)((System.IntPtr)((void*)base.ItemPointer)), force);
 		}
 
 		public static void CloseOslWindow()
