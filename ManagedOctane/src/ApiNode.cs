@@ -403,17 +403,20 @@ namespace ManagedOctane
 
 		public void GetPinValue(string name, ref MatrixF value)
 		{
-			value = this.GetPinMatrix(name);
+			MatrixF value2 = this.GetPinMatrix(name);
+			value = value2;
 		}
 
 		public void GetPinValue(string name, ref Int32_3 value)
 		{
-			value = this.GetPinInt3(name);
+			Int32_3 value2 = this.GetPinInt3(name);
+			value = value2;
 		}
 
 		public void GetPinValue(string name, ref Int32_2 value)
 		{
-			value = this.GetPinInt2(name);
+			Int32_2 value2 = this.GetPinInt2(name);
+			value = value2;
 		}
 
 		public void GetPinValue(string name, ref int value)
@@ -423,12 +426,14 @@ namespace ManagedOctane
 
 		public void GetPinValue(string name, ref Float_3 value)
 		{
-			value = this.GetPinFloat3(name);
+			Float_3 value2 = this.GetPinFloat3(name);
+			value = value2;
 		}
 
 		public void GetPinValue(string name, ref Float_2 value)
 		{
-			value = this.GetPinFloat2(name);
+			Float_2 value2 = this.GetPinFloat2(name);
+			value = value2;
 		}
 
 		public void GetPinValue(string name, ref float value)
@@ -449,12 +454,14 @@ namespace ManagedOctane
 
 		public void GetPinValue(PinId id, ref Int32_3 value)
 		{
-			value = this.GetPinInt3(id);
+			Int32_3 value2 = this.GetPinInt3(id);
+			value = value2;
 		}
 
 		public void GetPinValue(PinId id, ref Int32_2 value)
 		{
-			value = this.GetPinInt2(id);
+			Int32_2 value2 = this.GetPinInt2(id);
+			value = value2;
 		}
 
 		public unsafe void GetPinValue(PinId id, ref int value)
@@ -465,12 +472,14 @@ namespace ManagedOctane
 
 		public void GetPinValue(PinId id, ref Float_3 value)
 		{
-			value = this.GetPinFloat3(id);
+			Float_3 value2 = this.GetPinFloat3(id);
+			value = value2;
 		}
 
 		public void GetPinValue(PinId id, ref Float_2 value)
 		{
-			value = this.GetPinFloat2(id);
+			Float_2 value2 = this.GetPinFloat2(id);
+			value = value2;
 		}
 
 		public unsafe void GetPinValue(PinId id, ref float value)
@@ -493,12 +502,14 @@ namespace ManagedOctane
 
 		public void GetPinValueIx(uint index, ref Int32_3 value)
 		{
-			value = this.GetPinInt3Ix(index);
+			Int32_3 value2 = this.GetPinInt3Ix(index);
+			value = value2;
 		}
 
 		public void GetPinValueIx(uint index, ref Int32_2 value)
 		{
-			value = this.GetPinInt2Ix(index);
+			Int32_2 value2 = this.GetPinInt2Ix(index);
+			value = value2;
 		}
 
 		public unsafe void GetPinValueIx(uint index, ref int value)
@@ -509,12 +520,14 @@ namespace ManagedOctane
 
 		public void GetPinValueIx(uint index, ref Float_3 value)
 		{
-			value = this.GetPinFloat3Ix(index);
+			Float_3 value2 = this.GetPinFloat3Ix(index);
+			value = value2;
 		}
 
 		public void GetPinValueIx(uint index, ref Float_2 value)
 		{
-			value = this.GetPinFloat2Ix(index);
+			Float_2 value2 = this.GetPinFloat2Ix(index);
+			value = value2;
 		}
 
 		public unsafe void GetPinValueIx(uint index, ref float value)
@@ -748,7 +761,8 @@ namespace ManagedOctane
 		{
 			get
 			{
-				return new System.IntPtr((void*)base.ItemPointer);
+				System.IntPtr intPtr = new System.IntPtr((void*)base.ItemPointer);
+				return intPtr;
 			}
 		}
 	}
