@@ -350,16 +350,16 @@ namespace ManagedOctane
         {
             get
             {
-                float LSq = LengthSquared;
-                return Module1.sqrtf(LSq);
+                float lengthSquared = LengthSquared;
+                return Module1.sqrtf(lengthSquared);
             }
         }
 
         public Float_3 Normalized()
         {
-            float LSq = LengthSquared;
-            float InvLength = Module1.sqrtf(LSq);
-            return this * (float)(1.0d / InvLength);
+            float lengthSquared = LengthSquared;
+            float length = Module1.sqrtf(lengthSquared);
+            return this * (float)(1.0d / length);
         }
 
         public Float_3 RotateX(float radians)
