@@ -295,7 +295,7 @@ namespace OctaneUI
 
             if (String.IsNullOrEmpty(_outputDirectory))
             {
-                _outputDirectory = Preferences2.BaseVideoDirectory;
+                _outputDirectory = Preferences.BaseVideoDirectory;
             }
 
             _stopwatch = new Stopwatch();
@@ -668,7 +668,7 @@ namespace OctaneUI
             {
                 if (String.IsNullOrEmpty(imageDirectory))
                 {
-                    _outputDirectory = Preferences2.BaseVideoDirectory;
+                    _outputDirectory = Preferences.BaseVideoDirectory;
 
                     if (!String.IsNullOrEmpty(_filenamePrefix))
                     {

@@ -15,11 +15,11 @@ namespace OctaneUI
         {
             get
             {
-                return Preferences2.AllowStatisticsCollection;
+                return Preferences.AllowStatisticsCollection;
             }
             set
             {
-                Preferences2.AllowStatisticsCollection = value;
+                Preferences.AllowStatisticsCollection = value;
             }
         }
     }

@@ -38,7 +38,7 @@ namespace OctaneUI
             }
 
             _renderWindow.DataContext = _viewModel;
-            _viewModel.RenderLocked = !Preferences2.AutoStartRender;
+            _viewModel.RenderLocked = !Preferences.AutoStartRender;
             _renderWindow.Closed += _renderWindow_Closed;
             _renderWindow.Loaded += _renderWindow_Loaded;
             _renderWindow.Show();

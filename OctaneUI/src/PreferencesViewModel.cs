@@ -14,51 +14,51 @@ namespace OctaneUI
 
         private void LoadPreferences()
         {
-            ApiRenderEngine.RenderPriority = Preferences2.RenderPriority;
+            ApiRenderEngine.RenderPriority = Preferences.RenderPriority;
             ApiNode appPrefs = ApiProjectManager.ApplicationPreferences;
-            appPrefs.Set(AttributeId.A_ALLOW_STATISTICS_COLLECTION, Preferences2.AllowStatisticsCollection);
+            appPrefs.Set(AttributeId.A_ALLOW_STATISTICS_COLLECTION, Preferences.AllowStatisticsCollection);
         }
 
         public bool AutoStartRender
         {
-            get { return Preferences2.AutoStartRender; }
-            set { Preferences2.AutoStartRender = value; }
+            get { return Preferences.AutoStartRender; }
+            set { Preferences.AutoStartRender = value; }
         }
 
         public bool HighResTrees
         {
-            get { return Preferences2.HighResTrees; }
-            set { Preferences2.HighResTrees = value; }
+            get { return Preferences.HighResTrees; }
+            set { Preferences.HighResTrees = value; }
         }
 
         public string BaseVideoDirectory
         {
-            get { return Preferences2.BaseVideoDirectory; }
-            set { Preferences2.BaseVideoDirectory = value; }
+            get { return Preferences.BaseVideoDirectory; }
+            set { Preferences.BaseVideoDirectory = value; }
         }
 
         public float ThinHair
         {
-            get { return Preferences2.ThinHair; }
-            set { Preferences2.ThinHair = value; }
+            get { return Preferences.ThinHair; }
+            set { Preferences.ThinHair = value; }
         }
 
         public float MediumHair
         {
-            get { return Preferences2.MediumHair; }
-            set { Preferences2.MediumHair = value; }
+            get { return Preferences.MediumHair; }
+            set { Preferences.MediumHair = value; }
         }
 
         public float LargeHair
         {
-            get { return Preferences2.LargeHair; }
-            set { Preferences2.LargeHair = value; }
+            get { return Preferences.LargeHair; }
+            set { Preferences.LargeHair = value; }
         }
 
         public float VeryLargeHair
         {
-            get { return Preferences2.VeryLargeHair; }
-            set { Preferences2.VeryLargeHair = value; }
+            get { return Preferences.VeryLargeHair; }
+            set { Preferences.VeryLargeHair = value; }
         }
 
         public ICommand PickBaseVideoDirectoryCommand

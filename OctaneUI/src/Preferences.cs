@@ -8,7 +8,7 @@ using OctaneUIVM;
 
 namespace OctaneUI
 {
-    static class Preferences2
+    static class Preferences
     {
         public static RenderPriority RenderPriority
         {
