@@ -526,23 +526,23 @@ namespace OctaneUI
             switch (FileType)
             {
                 case SaveFileType.PNG:
-                    SaveImage2("png", FileType);
+                    SaveImageFile("png", FileType);
                     break;
 
                 case SaveFileType.JPEG:
-                    SaveImage2("jpg", FileType);
+                    SaveImageFile("jpg", FileType);
                     break;
 
                 case SaveFileType.BMP:
-                    SaveImage2("bmp", FileType);
+                    SaveImageFile("bmp", FileType);
                     break;
 
                 case SaveFileType.GIF:
-                    SaveImage2("gif", FileType);
+                    SaveImageFile("gif", FileType);
                     break;
 
                 case SaveFileType.TIFF:
-                    SaveImage2("tiff", FileType);
+                    SaveImageFile("tiff", FileType);
                     break;
 
                 default:
@@ -554,10 +554,10 @@ namespace OctaneUI
         {
         }
 
-        void SaveImage2(string suffix, SaveFileType fileType)
+        void SaveImageFile(string suffix, SaveFileType fileType)
         {
-            string f = String.Format("{0}\\{1}{2}.{3}", OutputDirectory, FilenamePrefix, SequenceCurrent.ToString("0000"), suffix);
-            OctaneUIManager.SaveImage2(f, fileType);
+            string filePath = String.Format("{0}\\{1}{2}.{3}", OutputDirectory, FilenamePrefix, SequenceCurrent.ToString("0000"), suffix);
+            OctaneUIManager.SaveImageFile(filePath, fileType);
         }
 
         void SaveRenderPassFrame()

@@ -273,11 +273,11 @@ namespace OctaneUI
             }
         }
 
-        internal static void SaveImage2(string filePath, SaveFileType fileType)
+        internal static void SaveImageFile(string filePath, SaveFileType fileType)
         {
             if (_viewModel != null)
             {
-                _viewModel.SaveImage2(filePath, fileType);
+                _viewModel.SaveImageFile(filePath, fileType);
             }
         }
 

@@ -250,7 +250,7 @@ namespace OctaneUI
 		/// <summary>
 		/// Writes the current image over the backdrop to a file in the given format.
 		/// </summary>
-		internal void SaveImage2(string filePath, SaveFileType fileType)
+		internal void SaveImageFile(string filePath, SaveFileType fileType)
 		{
 			if (_image == null)
 			{
