@@ -13,7 +13,7 @@ namespace OctaneUI
         {
             if (File.Exists(filePath))
             {
-                var allSame = false;
+                var differs = false;
                 var matrixList = new List<MatrixF>();
                 try
                 {
@@ -34,11 +34,11 @@ namespace OctaneUI
                                 }
                                 var matrix = new MatrixF(values);
                                 matrixList.Add(matrix);
-                                if (!allSame)
+                                if (!differs)
                                 {
                                     if (currentMatrices == null || currentMatrices.Length <= matrixCount || currentMatrices[matrixCount] != matrix)
                                     {
-                                        allSame = true;
+                                        differs = true;
                                     }
                                 }
                                 ++matrixCount;
@@ -46,7 +46,7 @@ namespace OctaneUI
                         }
                         if (currentMatrices != null && currentMatrices.Length != matrixCount)
                         {
-                            allSame = true;
+                            differs = true;
                         }
                     }
                 }
@@ -58,7 +58,7 @@ namespace OctaneUI
                 
                 if (matrixList.Count > 0)
                 {
-                    if (allSame)
+                    if (differs)
                     {
                         if (scatterNode == null)
                         {
@@ -115,7 +115,7 @@ namespace OctaneUI
 
         public static bool UpdateParticles(string filePath, ApiNode sphereNode, float particleScale, ref bool changed)
         {
-            var allSame = false;
+            var differs = false;
             var centers = new List<Float_3>();
             var radii = new List<float>();
             try
@@ -140,11 +140,11 @@ namespace OctaneUI
                             var radius = values[0] * particleScale;
                             centers.Add(center);
                             radii.Add(radius);
-                            if (!allSame)
+                            if (!differs)
                             {
                                 if (currentCenters.Length <= valueCount || !currentCenters[valueCount].Equals(center) || currentRadii[valueCount] != radius)
                                 {
-                                    allSame = true;
+                                    differs = true;
                                 }
                             }
                             ++valueCount;
@@ -152,7 +152,7 @@ namespace OctaneUI
                     }
                     if (currentCenters.Length != valueCount)
                     {
-                        allSame = true;
+                        differs = true;
                     }
                 }
             }
@@ -164,7 +164,7 @@ namespace OctaneUI
 
             if (centers.Count > 0)
             {
-                if (allSame)
+                if (differs)
                 {
                     sphereNode.Set(AttributeId.A_SPHERE_CENTERS, centers.ToArray());
                     sphereNode.Set(AttributeId.A_SPHERE_RADIUSES, radii.ToArray());
