@@ -643,7 +643,7 @@ namespace OctaneUI
                 var totalFrames = MaxFrame - _firstFrame + 1;
                 var framesDone = Frame - _firstFrame;
                 var rate = (double)framesDone / ((double)_stopwatch.ElapsedMilliseconds / 1000.0);
-                var timeLeftInSecs = (double)((double)(totalFrames - framesDone) / rate);
+                var timeLeftInSecs = (totalFrames - framesDone) / rate;
 
                 var span = TimeSpan.FromSeconds(timeLeftInSecs);
                 TimeToComplete = String.Format("Time Left: {0}:{1:00}:{2:00}", Math.Truncate(span.TotalHours), span.Minutes, span.Seconds);

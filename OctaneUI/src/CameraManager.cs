@@ -110,8 +110,7 @@ namespace OctaneUI
             var result = new string[outCount];
             for (int i = 0; i < outCount; ++i)
             {
-                var name = pointers[i];
-                result[i] = Marshal.PtrToStringAnsi(name);
+                result[i] = Marshal.PtrToStringAnsi(pointers[i]);
             }
             Marshal.FreeHGlobal(namesBuffer);
             return result;

@@ -63,7 +63,7 @@ namespace OctaneUI
 			GradientStopViewModel vm = null;
 			foreach (var item in Pins)
 			{
-				switch ((PinId)item.PinInfo.Id)
+				switch (item.PinInfo.Id)
 				{
 					case PinId.END_OFFSET:
 						vm = new GradientStopViewModel((item as NodePinViewModel).NodeViewModel, 1.0f);

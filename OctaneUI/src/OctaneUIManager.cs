@@ -515,8 +515,7 @@ namespace OctaneUI
         public static int OctanePluginVersion()
         {
             var version = Assembly.GetExecutingAssembly().GetName().Version;
-            var apiversion = (version.Major << 24) + (version.Minor << 16) + (version.Build << 8) + version.Revision;
-            return apiversion;
+            return (version.Major << 24) + (version.Minor << 16) + (version.Build << 8) + version.Revision;
         }
 
         private static RenderWindow _renderWindow;
